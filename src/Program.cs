@@ -1,0 +1,21 @@
+namespace BugZapper
+{
+    /// <summary>
+    /// Creates the game and runs its loop until the game exits.
+    /// </summary>
+    static class Program
+    {
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        static void Main(string[] args)
+        {
+            // The using block disposes the game once Run returns.
+            using (Game1 game = new Game1())
+            {
+                game.Run();
+            }
+        }
+    }
+}
