@@ -59,7 +59,7 @@ namespace BugZapper
         /// BoundingBox set above for the types it recognises. Any other type keeps these defaults,
         /// including an empty 0x0 hitbox.
         /// </summary>
-        public Effect(Game1.EFFECT effectType, Vector2 Position, Vector2 Speed, String Text, int AliveTime, Color Color, int PlayerNumber, SpriteEffects fx)
+        public Effect(Game1.EFFECT effectType, Vector2 Position, Vector2 Speed, String Text, int AliveTime, Color Color, int PlayerNumber = 0, SpriteEffects fx = SpriteEffects.None)
         {
             this.effectType = effectType;
             this.Position = Position;
@@ -82,7 +82,7 @@ namespace BugZapper
         /// replaces it for BLAST, LIGHTNING and UI_ARROW. Font is not assigned here.
         /// </summary>
         public Effect(Game1.EFFECT effectType, Vector2 Position, Vector2 Speed, Vector2 TextureSize, 
-            String Text, int AliveTime, Color Color, int PlayerNumber, SpriteEffects fx)
+            String Text, int AliveTime, Color Color, int PlayerNumber = 0, SpriteEffects fx = SpriteEffects.None)
         {
             this.effectType = effectType;
             this.Position = Position;

@@ -553,7 +553,8 @@ namespace BugZapper
             BLAST,
             SMOKE,
             LIGHTNING_SHORT,
-            UI_ARROW
+            UI_ARROW,
+            BLANK
         }
 
         /// <summary>
@@ -652,6 +653,17 @@ namespace BugZapper
             Medium = 3,
             Large = 4,
             Huge = 5
+        }
+
+        /// <summary>
+        /// Steps of the ending cutscene's iStoryCount that the drawing code singles out.
+        /// </summary>
+        public enum StoryEvent
+        {
+            ESCAPE = 3,
+            RIM = 6,
+            RIM_DONE = 12,
+            LIGHT_CHASE = 14
         }
 
         /// <summary>

@@ -283,7 +283,7 @@ namespace BugZapper
                 "all drain your power bar:" };
                 // There are seven colours for seven lines. Lines 5 and 6, the powerup names, are
                 // drawn green with the title colour's blue and alpha.
-                cMsgBox = new Color[] { menuTextColor, menuTextColor, menuTextColor, menuTextColor, new Color(0, 255, menuTitleColor.B, menuTitleColor.A), new Color(0, 255, menuTitleColor.B, menuTitleColor.A), menuTextColor };
+                cMsgBox = new Color[] { menuTextColor, menuTextColor, menuTextColor, menuTextColor, new Color(0, 255, (int)menuTitleColor.B, (int)menuTitleColor.A), new Color(0, 255, (int)menuTitleColor.B, (int)menuTitleColor.A), menuTextColor };
             }
             else if (msg == MSGBOX.REPEAT_LEVEL)
             {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Storage;
 
 namespace BugZapper
 {
@@ -68,7 +67,7 @@ namespace BugZapper
             IsAvailable = true;
         }
 
-        public UpgradeMenu(string Title, string Subtitle, int Cost, string[] Description)
+        public UpgradeMenu(string Title, string Subtitle, int Cost, params string[] Description)
         {
             this.Title = Title;
             this.Subtitle = Subtitle;

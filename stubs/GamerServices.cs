@@ -1,0 +1,71 @@
+// Stand-in for XNA's Microsoft.Xna.Framework.GamerServices (the console's sign-in, marketplace and
+// guide service), which MonoGame does not have. It holds only the members the game calls. Nobody is
+// signed in, the guide signs nobody in and the marketplace sells nothing: the game stays a trial
+// unless a test's own call sets Guide.SimulateTrialMode to false.
+using System.Collections.Generic;
+
+namespace Microsoft.Xna.Framework.GamerServices
+{
+    public enum GamerPresenceMode { Level }
+
+    public class GamerPresence
+    {
+        public GamerPresenceMode PresenceMode { get; set; }
+        public int PresenceValue { get; set; }
+    }
+
+    public class GamerPrivileges
+    {
+        public bool AllowPurchaseContent { get; set; }
+    }
+
+    public class SignedInGamer
+    {
+        public string Gamertag { get; set; }
+        public bool IsSignedInToLive { get; set; }
+        public GamerPresence Presence { get; } = new GamerPresence();
+        public GamerPrivileges Privileges { get; } = new GamerPrivileges();
+    }
+
+    public class SignedInGamerCollection
+    {
+        readonly Dictionary<PlayerIndex, SignedInGamer> gamers = new Dictionary<PlayerIndex, SignedInGamer>();
+
+        /// <summary>Null when nobody is signed in on that controller.</summary>
+        public SignedInGamer this[PlayerIndex index]
+        {
+            get { return gamers.TryGetValue(index, out SignedInGamer gamer) ? gamer : null; }
+        }
+    }
+
+    public static class Gamer
+    {
+        public static SignedInGamerCollection SignedInGamers { get; } = new SignedInGamerCollection();
+    }
+
+    public static class Guide
+    {
+        static int framesVisible;
+
+        /// <summary>True: the game is unpaid. Only a test may switch it off.</summary>
+        public static bool SimulateTrialMode { get; set; } = true;
+        public static bool IsTrialMode { get { return SimulateTrialMode; } }
+        /// <summary>The guide shows for one frame after it opens, then closes.</summary>
+        public static bool IsVisible { get { return framesVisible > 0; } }
+
+        /// <summary>Opens the marketplace; nothing is bought here.</summary>
+        public static void ShowMarketplace(PlayerIndex player) { framesVisible = 2; }
+
+        /// <summary>Opens the sign-in panel; nobody signs in here.</summary>
+        public static void ShowSignIn(int paneCount, bool onlineOnly) { framesVisible = 2; }
+
+        internal static void Update() { if (framesVisible > 0) framesVisible--; }
+    }
+
+    public class GamerServicesComponent : GameComponent
+    {
+        public GamerServicesComponent(Game game) : base(game) { }
+
+        public override void Update(GameTime gameTime) { Guide.Update(); }
+    }
+}
