@@ -584,6 +584,7 @@ namespace BugZapper
 
             // Game logic runs after audio and player names are refreshed, so it sees this frame's
             // names.
+            UpdateKeyboard(gameTime);
             UpdateGame(gameTime);
             
             base.Update(gameTime);

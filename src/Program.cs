@@ -14,6 +14,8 @@ namespace BugZapper
             // The using block disposes the game once Run returns.
             using (Game1 game = new Game1())
             {
+                // Player one's pad: a stand-in on machines without one (stubs/VirtualGamePad.cs).
+                game.Components.Add(new VirtualGamePad(game, Microsoft.Xna.Framework.Input.Keys.Space));
                 game.Run();
             }
         }
