@@ -226,10 +226,11 @@ namespace BugZapper
 
             foreach (Player currentplayer in playerList)  //set saved bugs to 0 each level
             {
-                // Both per-level tallies go back to zero for every player in playerList. An empty
+                // The per-level tallies go back to zero for every player in playerList. An empty
                 // playerList simply skips this loop.
                 currentplayer.BugsHeld = 0;
                 currentplayer.BugsSaved = 0;
+                currentplayer.BugCombo = 0;
             }
 
 
@@ -3009,14 +3010,14 @@ namespace BugZapper
 
                 // j walks the bug type values from 25 down to 1 and casts each one to Game1.BUGS.
                 // C# accepts any int in that cast, so every value from 1 to 25 has to be a type
-                // GetNewRandomBug can build. Value 0 is never queued by this loop. BEETLE3 and
-                // BEE3 are skipped by comparing their numeric values with j, so renumbering the
-                // enum changes which types this level leaves out.
+                // GetNewRandomBug can build. Value 0 is never queued by this loop. HERO, BEETLE3
+                // and BEE3 are skipped by comparing their numeric values with j, so renumbering
+                // the enum changes which types this level leaves out.
                 for (int j = 25; j > 0; j--)
                 {
                     for (int i = 0; i < 2 + bonusPlayers; i++)
                     {
-                        if ((j != (int)Game1.BUGS.BEETLE3) && (j != (int)Game1.BUGS.BEE3))
+                        if ((j != (int)Game1.BUGS.BEETLE3) && (j != (int)Game1.BUGS.BEE3) && (j != (int)Game1.BUGS.HERO))
                         {
 
                             // The multiplication happens before the division, and later passes

@@ -344,6 +344,7 @@ namespace BugZapper
                             if (bJoined)
                                 break;
                             CreateNewPlayer(pi);
+                            iDeadBugLimit = GetDeadBugLimit(iLevel);
                             CreateMsgBox(MSGBOX.JOINED_GAME, true);
                             return;
                         }
@@ -366,7 +367,7 @@ namespace BugZapper
                             bLevelEnding = true;
                             effectList.Clear();
                             CheckMusic(true);
-                            PlayMyCue(mFail, "fail");
+                            PlayMyCue(ref mFail, "fail");
                             CreateMsgBox(MSGBOX.REPEAT_LEVEL, true);
                             foreach (Player cPlayer in playerList)
                             {
@@ -695,32 +696,32 @@ namespace BugZapper
                             if (bAllChosen)
                             {
                                 FinishUpgradeMode();
-                                PlayMyCue(mCancel, "menuselect");
+                                PlayMyCue(ref mCancel, "menuselect");
                             }
                             else
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
                         }
                         else if (cPlayer.xc.bPressedA)
                         {
-                            PlayMyCue(mCancel, "menucancel");
+                            PlayMyCue(ref mCancel, "menucancel");
                         }
                         else if (cPlayer.xc.bPressedY &&
                             cPlayer.xc.bPressedB && cPlayer.xc.bPressingLTrigger &&
                             cPlayer.xc.bPressingRTrigger && cPlayer.xc.bPressedUp)
                         {
-                            PlayMyCue(mCancel, "upgrade");
+                            PlayMyCue(ref mCancel, "upgrade");
                             cPlayer.UpgradePoints += 10;
                         }
                         else if (cPlayer.xc.bPressedB)
                         {
-                            PlayMyCue(mCancel, "menucancel");
+                            PlayMyCue(ref mCancel, "menucancel");
                             // B moves a finished player back into the list at row 1.
                             cPlayer.MenuSelection = 1;
                         }
                         else if (cPlayer.xc.bPressedX &&
                             cPlayer.MenuSelection != 0)
                         {
-                            PlayMyCue(mCancel, "menucancel");
+                            PlayMyCue(ref mCancel, "menucancel");
                             UpdateUpgradeMenuForPlayer(cPlayer);
 
                             // The upgrade menu for the player is refreshed before the selected
@@ -746,7 +747,7 @@ namespace BugZapper
                             }
                             else
                             {
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
                             }
                         }
                         else if (cPlayer.xc.bPressedStart || cPlayer.xc.bPressedBigButton)
@@ -768,7 +769,7 @@ namespace BugZapper
                                 cPlayer.MenuOffset -= 1;
                             else
                             {
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
                             }
 
                             UpgradeAnimation(cPlayer,
@@ -787,7 +788,7 @@ namespace BugZapper
                                 iUpgradeMenuNumberDisplayed)
                                 cPlayer.MenuOffset += 1;
                             else
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
 
                             UpgradeAnimation(cPlayer,
                                     UpgradeMenuList[cPlayer.MenuOffset + cPlayer.MenuSelection - 1]);
@@ -840,7 +841,7 @@ namespace BugZapper
                     {
                         if (playerList[i].xc.bPressedBack || playerList[i].xc.bPressedB)
                         {
-                            PlayMyCue(mCancel, "menucancel");
+                            PlayMyCue(ref mCancel, "menucancel");
                             // B from player one leaves the join screen. B from anyone else removes
                             // only that player, and later players move down one number, with color
                             // and slot position updated to match.
@@ -1017,7 +1018,7 @@ namespace BugZapper
                             if (cPlayer.xc.bPressedA)
                                 soundBank.PlayCue("menuselect");
                             if (cPlayer.xc.bPressedB)
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
                             // A or B moves the story on one step. Y jumps to step 11, which is
                             // past the scripted scenes.
                             bStorySkipped = true;
@@ -1214,7 +1215,7 @@ namespace BugZapper
                             if (cPlayer.xc.bPressedA)
                                 soundBank.PlayCue("menuselect");
                             if (cPlayer.xc.bPressedB)
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
 
                             // Skipping during the credits jumps to step 13. Skipping at any other
                             // step advances by one.
@@ -1247,7 +1248,7 @@ namespace BugZapper
                             if (cPlayer.xc.bPressedA)
                                 soundBank.PlayCue("menuselect");
                             if (cPlayer.xc.bPressedB)
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
 
                             SetPrevGamemode();
                             iMenuSelection = iLastMenuSelection;
@@ -1319,7 +1320,7 @@ namespace BugZapper
                             if(cPlayer.xc.bPressedA)
                                 soundBank.PlayCue("menuselect");
                             if (cPlayer.xc.bPressedB)
-                                PlayMyCue(mCancel, "menucancel");
+                                PlayMyCue(ref mCancel, "menucancel");
 
                             SetPrevGamemode();
                             break;

@@ -306,8 +306,10 @@ namespace BugZapper
 
                             // The stick Y axis is flipped because screen Y grows downward.
                             Vector2 v = new Vector2(playerList[i].xc.vRightStick.X, playerList[i].xc.vRightStick.Y * -1);
-                            // When only the O key is held, the stick vector is zero and
-                            // normalizing it gives NaN.
+                            // When only the O key is held, the stick is at rest, so the pellet
+                            // flies the way the bug faces.
+                            if (v == Vector2.Zero)
+                                v = new Vector2(playerList[i].Bug.Direction == Game1.DIRECTION.LEFT ? -1 : 1, 0);
                             v.Normalize();
                             // PelletLevel/2 is integer division, so levels 1 and 2 give 2 times,
                             // and levels 2 and 3 give 3 times.
@@ -346,11 +348,12 @@ namespace BugZapper
                             dy = -1;
                         else if (playerList[i].xc.bPressingDown)
                             dy = 1;
-                        playerList[i].Bug.Speed = new Vector2(dx, dy);
+                        Vector2 move = new Vector2(dx, dy);
                         // A diagonal key press is normalized so it is no faster than a straight
-                        // one. With no key pressed the zero vector becomes NaN.
-                        playerList[i].Bug.Speed.Normalize();
-                        playerList[i].Bug.Speed *= playerList[i].MaxSpeed;
+                        // one. With no key pressed the zero vector stays zero.
+                        if (move != Vector2.Zero)
+                            move.Normalize();
+                        playerList[i].Bug.Speed = move * playerList[i].MaxSpeed;
                         if (playerList[i].Bug.Speed.X > 0)
                             playerList[i].Bug.Direction = Game1.DIRECTION.RIGHT;
                         else if (playerList[i].Bug.Speed.X < 0)

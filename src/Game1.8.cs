@@ -170,7 +170,7 @@ namespace BugZapper
                                     }
                                     else
                                     {
-                                        PlayMyCue(mCancel, "menucancel");
+                                        PlayMyCue(ref mCancel, "menucancel");
                                         CheckMusic(false);
                                     }
                                 }
@@ -665,10 +665,10 @@ namespace BugZapper
         }
 
         /// <summary>
-        /// cue is passed by value, so the new cue obtained here never reaches the caller's field. A
-        /// caller holding null gets a fresh cue on every call.
+        /// Plays strSound unless the caller's cue is still playing; the caller's field keeps the cue
+        /// started here.
         /// </summary>
-        public void PlayMyCue(Cue cue, string strSound)
+        public void PlayMyCue(ref Cue cue, string strSound)
         {
             if (cue == null)
             {

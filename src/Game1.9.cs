@@ -424,8 +424,9 @@ namespace BugZapper
                 s1 = "Bugs: " + iBugs;
                 s2 = "Dead Bugs: " + iBugsDied;
                 s3 = "Dead Limit: " + iDeadBugLimit;
-                // Previews the dead bug limit the next level will use.
-                s4 = "Next Limit: " + GetDeadBugLimit(iLevel + 1);
+                // Previews the dead bug limit the next round will use; a failed round replays the
+                // same level.
+                s4 = "Next Limit: " + GetDeadBugLimit(iBugsDied > iDeadBugLimit ? iLevel : iLevel + 1);
 
                 Color clrBugDeadCount = Color.Green;
                 // Red means the dead limit was exceeded, orange means it was hit exactly, green

@@ -124,8 +124,8 @@ namespace BugZapper
         }
 
         /// <summary>
-        /// Only the seconds field is written, zero-padded to two digits: 5 seconds gives ":05", and
-        /// 65 seconds also gives ":05" because minutes are dropped.
+        /// The seconds are zero-padded to two digits and whole minutes go in front: 5 seconds gives
+        /// ":05", and 65 seconds gives "1:05".
         /// </summary>
         public static string TimeToString(TimeSpan time)
         {
@@ -135,6 +135,8 @@ namespace BugZapper
                 timeString.Insert(0, ":0" + time.Seconds);
             else
                 timeString.Insert(0, ":" + time.Seconds);
+            if (time.TotalMinutes >= 1)
+                timeString.Insert(0, (int)time.TotalMinutes);
 
             return timeString.ToString();
         }
