@@ -47,7 +47,9 @@ namespace BugZapper.Tests
                 time.ElapsedGameTime = step;
                 time.TotalGameTime += step;
                 typeof(Game).GetMethod("DoUpdate", Any).Invoke(Game, new object[] { time });
-                typeof(Game).GetMethod("DoDraw", Any).Invoke(Game, new object[] { time });
+                // Drawing is slow on a software display, so only the last frame of a call is drawn.
+                if (i == count - 1)
+                    typeof(Game).GetMethod("DoDraw", Any).Invoke(Game, new object[] { time });
             }
         }
 
@@ -60,6 +62,13 @@ namespace BugZapper.Tests
             Frames(2);
             (pad ?? Pad).SetButton(button, false);
             Frames(2);
+        }
+
+        /// <summary>Waits out the message box's input delay, then answers it with A.</summary>
+        public void Dismiss()
+        {
+            Seconds(0.5);
+            Press(Buttons.A);
         }
 
         /// <summary>Presses and releases a key, as the platform's key events do.</summary>
