@@ -121,9 +121,9 @@ namespace BugZapper {
 
 			// The button prompts appear only once the input delay has run out, so they show up
 			// when input is accepted.
-			if (MessageBox == MSGBOX.POWERUP && iMsgBoxInputDelay == 0) {
+			if (MessageBox == MSGBOX.TUTORIAL && iMsgBoxInputDelay == 0) {
 				// The factor 67/65 stretches the row spacing a little so the icons line up with
-				// text lines 5 and 6. Integer division is applied after the multiply.
+				// the tutorial's two indented lines. Integer division is applied after the multiply.
 				DrawXboxButton(new Vector2(rectMsgBox.X + xInputBuffer + textureX * 6 / 8, rectMsgBox.Y + intBufferLength * 5 * 67 / 65 + menuBorderSize), string.Empty, Buttons.A, false, false);
 				DrawXboxButton(new Vector2(rectMsgBox.X + xInputBuffer + textureX * 6 / 8, rectMsgBox.Y + intBufferLength * 6 * 67 / 65 + menuBorderSize), string.Empty, Buttons.X, false, false);
 			}

@@ -91,8 +91,8 @@ namespace BugZapper
             {
                 try
                 {
-                    // Modes not listed here leave cueName empty.
-                    if (gamemode == GAMEMODES.INTRO)
+                    // Modes not listed here leave cueName empty. The title menu keeps the title song.
+                    if (gamemode == GAMEMODES.INTRO || (gamemode == GAMEMODES.MENU && !bIsGameOn))
                         cueName = "intro";
                     else if (gamemode == GAMEMODES.INTROSTORY)
                         cueName = "story1";

@@ -241,6 +241,8 @@ namespace BugZapper
                                 soundBank.PlayCue("menuselect");
                                 if (GetMenuString(iMenuSelection) == menuNewGame)
                                 {
+                                    // The players are reset below, so the old round can't be resumed.
+                                    bIsGameOn = false;
                                     foreach (Player cPlayer in playerList)
                                     {
                                         cPlayer.Bug.Position = GetJoinGamePosition(cPlayer.PlayerNumber);
@@ -540,9 +542,6 @@ namespace BugZapper
                         if (bLevelEnding)
                         {
                             SetGamemode(GAMEMODES.LEVELDONE);
-                            strWinHeadings = new string[]{"Bugs Saved:",
-                            "Combo'd Bugs:", "Score:",
-                                "Upgrade Points:", "  Earned", "  Total"};
 
                             foreach (Player cPlayer in playerList)
                             {
@@ -1251,6 +1250,8 @@ namespace BugZapper
                                 PlayMyCue(ref mCancel, "menucancel");
 
                             SetPrevGamemode();
+                            // Options paused the song; leaving applies the music setting again.
+                            CheckMusic(false);
                             iMenuSelection = iLastMenuSelection;
                             UpdateMenuBugPosition();
                             break;

@@ -370,6 +370,10 @@ namespace BugZapper
 
                 mSpriteBatch.Begin();
                 //HEADINGS
+                // Options and Credits share strWinHeadings, so the headings are set on every draw.
+                strWinHeadings = new string[]{"Bugs Saved:",
+                "Combo'd Bugs:", "Score:",
+                    "Upgrade Points:", "  Earned", "  Total"};
                 foreach (string s in strWinHeadings)
                 {
                     DrawShadowString(mSpriteBatch, SmallMenuFont, s, new Vector2(v2HeaderPosition.X - textureX / 2,
