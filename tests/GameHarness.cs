@@ -64,6 +64,24 @@ namespace BugZapper.Tests
             Frames(2);
         }
 
+        /// <summary>Draws the current frame and reads it back.</summary>
+        public Color[] Screen()
+        {
+            typeof(Game1).GetMethod("Draw", Any).Invoke(Game, new object[] { time });
+            Color[] pixels = new Color[1280 * 720];
+            Game.GraphicsDevice.GetBackBufferData(pixels);
+            return pixels;
+        }
+
+        /// <summary>Ends the round as if its time ran out with every bug dealt with.</summary>
+        public void WinRound()
+        {
+            Set("tsMapTime", TimeSpan.Zero);
+            Bugs.Clear();
+            Get<Stack<LevelMove>>("levelMoveStack").Clear();
+            Set("currentMove", null);
+        }
+
         /// <summary>Waits out the message box's input delay, then answers it with A.</summary>
         public void Dismiss()
         {
@@ -143,6 +161,16 @@ namespace BugZapper.Tests
             Press(Buttons.Y);
             Frames(5);
             Assert.Equal(Game1.GAMEMODES.GAME, Mode);
+        }
+
+        /// <summary>From round 1: the round is won and the results screen shows.</summary>
+        public void ToResults()
+        {
+            Dismiss();
+            WinRound();
+            Seconds(1.5);
+            Dismiss();
+            Assert.Equal(Game1.GAMEMODES.LEVELDONE, Mode);
         }
 
         public void Dispose()
