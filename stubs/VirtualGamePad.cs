@@ -55,6 +55,7 @@ namespace BugZapper
             int index = SDL_JoystickAttachVirtualEx(ref desc);
             if (index < 0 || (joystick = SDL_JoystickOpen(index)) == IntPtr.Zero)
                 throw new InvalidOperationException("SDL could not attach a virtual game pad.");
+            SetTriggers(0, 0);
         }
 
         public void SetButton(Buttons button, bool down)
@@ -71,11 +72,11 @@ namespace BugZapper
             SDL_JoystickSetVirtualAxis(joystick, 3, (short)(-right.Y * short.MaxValue));
         }
 
-        /// <summary>Triggers run from 0 to 1.</summary>
+        /// <summary>Triggers run from 0 to 1; SDL reads the trigger axes' whole range as 0 to 1.</summary>
         public void SetTriggers(float left, float right)
         {
-            SDL_JoystickSetVirtualAxis(joystick, 4, (short)(left * short.MaxValue));
-            SDL_JoystickSetVirtualAxis(joystick, 5, (short)(right * short.MaxValue));
+            SDL_JoystickSetVirtualAxis(joystick, 4, (short)(left * ushort.MaxValue + short.MinValue));
+            SDL_JoystickSetVirtualAxis(joystick, 5, (short)(right * ushort.MaxValue + short.MinValue));
         }
 
         /// <summary>Unplugs the pad.</summary>

@@ -85,7 +85,7 @@ namespace BugZapper.Tests
         /// <summary>Waits out the message box's input delay, then answers it with A.</summary>
         public void Dismiss()
         {
-            Seconds(0.5);
+            Seconds(1.1);
             Press(Buttons.A);
         }
 
