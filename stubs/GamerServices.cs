@@ -2,6 +2,7 @@
 // guide service), which MonoGame does not have. It holds only the members the game calls. Nobody is
 // signed in, the guide signs nobody in and the marketplace sells nothing: the game stays a trial
 // unless a test's own call sets Guide.SimulateTrialMode to false.
+using System;
 using System.Collections.Generic;
 
 namespace Microsoft.Xna.Framework.GamerServices
@@ -45,27 +46,38 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public static class Guide
     {
-        static int framesVisible;
+        static bool visible;
+        static TimeSpan? openedAt;
 
         /// <summary>True: the game is unpaid. Only a test may switch it off.</summary>
         public static bool SimulateTrialMode { get; set; } = true;
         public static bool IsTrialMode { get { return SimulateTrialMode; } }
-        /// <summary>The guide shows for one frame after it opens, then closes.</summary>
-        public static bool IsVisible { get { return framesVisible > 0; } }
+        /// <summary>The guide stays open through the next frame after it opens, then closes.</summary>
+        public static bool IsVisible { get { return visible; } }
 
         /// <summary>Opens the marketplace; nothing is bought here.</summary>
-        public static void ShowMarketplace(PlayerIndex player) { framesVisible = 2; }
+        public static void ShowMarketplace(PlayerIndex player) { Open(); }
 
         /// <summary>Opens the sign-in panel; nobody signs in here.</summary>
-        public static void ShowSignIn(int paneCount, bool onlineOnly) { framesVisible = 2; }
+        public static void ShowSignIn(int paneCount, bool onlineOnly) { Open(); }
 
-        internal static void Update() { if (framesVisible > 0) framesVisible--; }
+        static void Open() { visible = true; openedAt = null; }
+
+        internal static void Update(GameTime gameTime)
+        {
+            if (!visible)
+                return;
+            if (openedAt == null)
+                openedAt = gameTime.TotalGameTime;
+            else if (gameTime.TotalGameTime > openedAt)
+                visible = false;
+        }
     }
 
     public class GamerServicesComponent : GameComponent
     {
         public GamerServicesComponent(Game game) : base(game) { }
 
-        public override void Update(GameTime gameTime) { Guide.Update(); }
+        public override void Update(GameTime gameTime) { Guide.Update(gameTime); }
     }
 }
