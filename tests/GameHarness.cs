@@ -20,7 +20,7 @@ namespace BugZapper.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         public readonly Game1 Game = new Game1();
         public readonly VirtualGamePad Pad;
-        readonly List<VirtualGamePad> pads = new List<VirtualGamePad>();
+        public readonly List<VirtualGamePad> Pads = new List<VirtualGamePad>();
         readonly object platform;
         readonly GameTime time = new GameTime();
 
@@ -32,7 +32,7 @@ namespace BugZapper.Tests
             typeof(SoundEffect).GetMethod("Initialize", Any).Invoke(null, null);
             Pad = new VirtualGamePad(Game, Keys.Space);
             Game.Components.Add(Pad);
-            pads.Add(Pad);
+            Pads.Add(Pad);
             platform = typeof(Game).GetField("Platform", Any).GetValue(Game);
             Game.RunOneFrame();
             Frames(2);
@@ -108,7 +108,7 @@ namespace BugZapper.Tests
         public VirtualGamePad AttachPad()
         {
             VirtualGamePad pad = new VirtualGamePad(Game);
-            pads.Add(pad);
+            Pads.Add(pad);
             Frames(2);
             return pad;
         }
@@ -125,6 +125,9 @@ namespace BugZapper.Tests
         {
             return typeof(Game1).GetMethod(name, Any).Invoke(Game, args);
         }
+
+        /// <summary>The game has asked to quit.</summary>
+        public bool Exiting { get { return (bool)typeof(Game).GetField("_shouldExit", Any).GetValue(Game); } }
 
         public Game1.GAMEMODES Mode { get { return Get<Game1.GAMEMODES>("gamemode"); } }
         public List<Player> Players { get { return Get<List<Player>>("playerList"); } }
