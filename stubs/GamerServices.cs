@@ -3,7 +3,6 @@
 // signed in, the guide signs nobody in and the marketplace sells nothing: the game stays a trial
 // unless a test's own call sets Guide.SimulateTrialMode to false.
 using System;
-using System.Collections.Generic;
 
 namespace Microsoft.Xna.Framework.GamerServices
 {
@@ -30,12 +29,10 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public class SignedInGamerCollection
     {
-        readonly Dictionary<PlayerIndex, SignedInGamer> gamers = new Dictionary<PlayerIndex, SignedInGamer>();
-
-        /// <summary>Null when nobody is signed in on that controller.</summary>
+        /// <summary>Null: nobody signs in on any controller here.</summary>
         public SignedInGamer this[PlayerIndex index]
         {
-            get { return gamers.TryGetValue(index, out SignedInGamer gamer) ? gamer : null; }
+            get { return null; }
         }
     }
 
