@@ -11,10 +11,8 @@ namespace BugZapper.Tests
         [Fact]
         public void UpgradeShopBuysWhatPointsCoverAndStartsTheNextRoundWhenAllAreDone()
         {
-            using (GameHarness h = new GameHarness())
+            using (GameHarness h = GameHarness.InRound1())
             {
-                h.ToRound1();
-                h.Dismiss();
                 h.Press(Buttons.Start, h.AttachPad());
                 h.ToResults();
                 h.Press(Buttons.A);

@@ -166,6 +166,22 @@ namespace BugZapper.Tests
             Assert.Equal(Game1.GAMEMODES.GAME, Mode);
         }
 
+        /// <summary>Round 1 in play with its tutorial answered; quiet leaves no bugs in it or to come.</summary>
+        public static GameHarness InRound1(bool quiet = false)
+        {
+            GameHarness h = new GameHarness();
+            h.ToRound1();
+            h.Dismiss();
+            Assert.False(h.MsgBoxOn);
+            if (quiet)
+            {
+                h.Bugs.Clear();
+                h.Get<Stack<LevelMove>>("levelMoveStack").Clear();
+                h.Set("currentMove", null);
+            }
+            return h;
+        }
+
         /// <summary>From round 1: the round is won and the results screen shows.</summary>
         public void ToResults()
         {

@@ -10,19 +10,10 @@ namespace BugZapper.Tests
 {
     public class RoundRuleTests
     {
-        static GameHarness InRound1()
-        {
-            GameHarness h = new GameHarness();
-            h.ToRound1();
-            h.Dismiss();
-            Assert.False(h.MsgBoxOn);
-            return h;
-        }
-
         [Fact]
         public void PelletFiredWithTheOKeyFliesTheWayTheBugFaces()
         {
-            using (GameHarness h = InRound1())
+            using (GameHarness h = GameHarness.InRound1())
             {
                 Player p = h.Players[0];
                 p.PelletLevel = 1;
@@ -41,7 +32,7 @@ namespace BugZapper.Tests
         [Fact]
         public void DiagonalMoveIsNoFasterThanAStraightOneAndRestIsStill()
         {
-            using (GameHarness h = InRound1())
+            using (GameHarness h = GameHarness.InRound1())
             {
                 Player p = h.Players[0];
                 h.HoldKey(Keys.Up, true);
@@ -65,7 +56,7 @@ namespace BugZapper.Tests
         [Fact]
         public void ComboIsCountedOnlyForTheRoundItWasMade()
         {
-            using (GameHarness h = InRound1())
+            using (GameHarness h = GameHarness.InRound1())
             {
                 h.Players[0].BugCombo = 4;
                 h.Call("StartLevel", 2);
@@ -89,7 +80,7 @@ namespace BugZapper.Tests
         [Fact]
         public void PlayerJoiningMidRoundChangesTheDeadLimitAsItsBoxSays()
         {
-            using (GameHarness h = InRound1())
+            using (GameHarness h = GameHarness.InRound1())
             {
                 Assert.Equal(3, h.Get<int>("iDeadBugLimit"));
                 h.Press(Buttons.Start, h.AttachPad());
@@ -104,7 +95,7 @@ namespace BugZapper.Tests
         [Fact]
         public void Round30QueuesNoHeroBugs()
         {
-            using (GameHarness h = InRound1())
+            using (GameHarness h = GameHarness.InRound1())
             {
                 h.Call("StartLevel", 30);
                 Stack<LevelMove> queue = h.Get<Stack<LevelMove>>("levelMoveStack");

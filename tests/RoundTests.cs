@@ -9,17 +9,6 @@ namespace BugZapper.Tests
 {
     public class RoundTests
     {
-        static GameHarness InQuietRound1()
-        {
-            GameHarness h = new GameHarness();
-            h.ToRound1();
-            h.Dismiss();
-            h.Bugs.Clear();
-            h.Get<Stack<LevelMove>>("levelMoveStack").Clear();
-            h.Set("currentMove", null);
-            return h;
-        }
-
         [Fact]
         public void IntroStoryStepsWithAAndSkipsWithY()
         {
@@ -46,7 +35,7 @@ namespace BugZapper.Tests
         [Fact]
         public void PunchedBugIsSavedAndZappedBugDies()
         {
-            using (GameHarness h = InQuietRound1())
+            using (GameHarness h = GameHarness.InRound1(true))
             {
                 Player p = h.Players[0];
                 Bug bug = Bug.GetNewRandomBug(Game1.BUGS.FLY, Game1.POSITIONS.RIGHT, p.Bug.Position, 1f);
@@ -74,7 +63,7 @@ namespace BugZapper.Tests
         [Fact]
         public void RoundWonInTimeShowsVictoryThenResults()
         {
-            using (GameHarness h = InQuietRound1())
+            using (GameHarness h = GameHarness.InRound1(true))
             {
                 h.Set("tsMapTime", TimeSpan.Zero);
                 h.Frames(2);
@@ -88,7 +77,7 @@ namespace BugZapper.Tests
         [Fact]
         public void FailedRoundShowsItsBoxAndTipThenReplaysTheSameRound()
         {
-            using (GameHarness h = InQuietRound1())
+            using (GameHarness h = GameHarness.InRound1(true))
             {
                 h.Call("StartLevel", 2);
                 h.Dismiss();
@@ -112,10 +101,8 @@ namespace BugZapper.Tests
         [Fact]
         public void PausedRoundResumesWhereItWas()
         {
-            using (GameHarness h = new GameHarness())
+            using (GameHarness h = GameHarness.InRound1())
             {
-                h.ToRound1();
-                h.Dismiss();
                 h.Seconds(2);
                 h.Press(Buttons.Start);
                 Assert.Equal(Game1.GAMEMODES.MENU, h.Mode);
@@ -133,7 +120,7 @@ namespace BugZapper.Tests
         [Fact]
         public void DebugOverlayDrawsWhileDIsHeld()
         {
-            using (GameHarness h = InQuietRound1())
+            using (GameHarness h = GameHarness.InRound1(true))
             {
                 Func<int> overlay = () => h.Screen().Count(c => c.R > 240 && c.G > 235 && c.B > 200 && c.B < 230);
                 int without = overlay();
@@ -148,7 +135,7 @@ namespace BugZapper.Tests
         [Fact]
         public void EachPowerDoesItsEffectAndDrawsOnTheSpecialBar()
         {
-            using (GameHarness h = InQuietRound1())
+            using (GameHarness h = GameHarness.InRound1(true))
             {
                 Player p = h.Players[0];
                 List<Effect> effects = h.Get<List<Effect>>("effectList");

@@ -52,10 +52,8 @@ namespace BugZapper.Tests
         [Fact]
         public void CancelledNewGameLeavesNoRoundToResume()
         {
-            using (GameHarness h = new GameHarness())
+            using (GameHarness h = GameHarness.InRound1())
             {
-                h.ToRound1();
-                h.Dismiss();
                 h.Press(Buttons.Start);
                 Assert.Contains("Resume Game", h.Menu);
                 h.Choose("New Game");
