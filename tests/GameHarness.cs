@@ -195,6 +195,11 @@ namespace BugZapper.Tests
         public void Dispose()
         {
             Game.Dispose();
+            // Its sounds went with its OpenAL context: drop them from MonoGame's shared pool, or
+            // the next game's pool update would free sources that now belong to that game.
+            Type pool = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool");
+            foreach (string list in new[] { "_playingInstances", "_pooledInstances" })
+                ((System.Collections.IList)pool.GetField(list, Any).GetValue(null)).Clear();
         }
     }
 }
