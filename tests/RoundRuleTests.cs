@@ -93,6 +93,27 @@ namespace BugZapper.Tests
         }
 
         [Fact]
+        public void NextLimitPreviewsTheReplayAfterAFailedRound()
+        {
+            using (GameHarness h = GameHarness.InRound1())
+            {
+                h.Call("StartLevel", 3);
+                h.Set("iBugsDied", 4);
+                h.Frames(2);
+                h.Dismiss();
+                Assert.Equal(Game1.GAMEMODES.LEVELDONE, h.Mode);
+                // The "Next Limit" line is the results screen's twelfth row; its lower half holds
+                // no other line. Failed, round 3 is replayed (limit 3); passed, round 4 follows (4).
+                int space = (int)(h.Get<int>("SmallMenuFontLine") * 0.65);
+                int top = (int)(Game1.textureX * 6 * Game1.Yscale) + 11 * space + space / 2;
+                Func<Color[]> nextLimitRow = () => h.Screen().Skip(top * 1280).Take(space / 2 * 1280).ToArray();
+                Color[] failed = nextLimitRow();
+                h.Set("iBugsDied", 0);
+                Assert.NotEqual(failed, nextLimitRow());
+            }
+        }
+
+        [Fact]
         public void Round30QueuesNoHeroBugs()
         {
             using (GameHarness h = GameHarness.InRound1())
