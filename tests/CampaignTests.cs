@@ -13,7 +13,8 @@ namespace BugZapper.Tests
         {
             using (GameHarness h = GameHarness.InRound1())
             {
-                h.Press(Buttons.Start, h.AttachPad());
+                VirtualGamePad pad2 = h.AttachPad();
+                h.Press(Buttons.Start, pad2);
                 h.ToResults();
                 h.Press(Buttons.A);
                 Assert.Equal(Game1.GAMEMODES.UPGRADES, h.Mode);
@@ -35,7 +36,7 @@ namespace BugZapper.Tests
                 Assert.Equal(1, p.MenuSelection);
                 h.Press(Buttons.A);
                 Assert.Equal(Game1.GAMEMODES.UPGRADES, h.Mode);
-                h.Press(Buttons.A, h.Pads[1]);
+                h.Press(Buttons.A, pad2);
                 Assert.Equal(Game1.GAMEMODES.GAME, h.Mode);
                 Assert.Equal(2, h.Get<int>("iLevel"));
             }

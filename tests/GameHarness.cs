@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using BugZapper;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
@@ -20,7 +19,6 @@ namespace BugZapper.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         public readonly Game1 Game = new Game1();
         public readonly VirtualGamePad Pad;
-        public readonly List<VirtualGamePad> Pads = new List<VirtualGamePad>();
         readonly object platform;
         readonly GameTime time = new GameTime();
 
@@ -32,7 +30,6 @@ namespace BugZapper.Tests
             typeof(SoundEffect).GetMethod("Initialize", Any).Invoke(null, null);
             Pad = new VirtualGamePad(Game, Keys.Space);
             Game.Components.Add(Pad);
-            Pads.Add(Pad);
             platform = typeof(Game).GetField("Platform", Any).GetValue(Game);
             Game.RunOneFrame();
             Frames(2);
@@ -108,7 +105,6 @@ namespace BugZapper.Tests
         public VirtualGamePad AttachPad()
         {
             VirtualGamePad pad = new VirtualGamePad(Game);
-            Pads.Add(pad);
             Frames(2);
             return pad;
         }
