@@ -366,8 +366,9 @@ namespace BugZapper
             }
 
             // The user pressed y or the Y key
-            if (GamePad.GetState(player.PlayerIndex).Buttons.Y == ButtonState.Pressed ||
-                keyboardState.IsKeyDown(Keys.Y))
+            if ((GamePad.GetState(player.PlayerIndex).Buttons.Y == ButtonState.Pressed &&
+                player.lastGamePadState.Buttons.Y == ButtonState.Released) ||
+                key.Contains(Keys.Y))
             {
                 player.xc.bPressedY = true;
             }

@@ -29,6 +29,12 @@ namespace BugZapper.Tests
                 h.ToRound1();
                 Assert.True(h.MsgBoxOn);
                 Assert.Equal(Game1.MSGBOX.TUTORIAL, h.MsgBox);
+                // A held Y is one press, on the frame it goes down.
+                h.Pad.SetButton(Buttons.Y, true);
+                h.Frames(1);
+                Assert.True(h.Players[0].xc.bPressedY);
+                h.Frames(1);
+                Assert.False(h.Players[0].xc.bPressedY);
             }
         }
 
