@@ -74,7 +74,7 @@ namespace BugZapper
         /// </summary>
         public Vector2 GetMiddleZapperTarget(int iZapper)
         {
-            return new Vector2(zapperList[0].Position.X + zapperList[0].BoundingBox.Width / 2, zapperList[0].Position.Y + zapperList[0].BoundingBox.Height / 2);
+            return new Vector2(zapperList[iZapper].Position.X + zapperList[iZapper].BoundingBox.Width / 2, zapperList[iZapper].Position.Y + zapperList[iZapper].BoundingBox.Height / 2);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -87,7 +88,11 @@ namespace BugZapper.Tests
                     h.Call("StartLevel", level);
                     h.Frames(1);
                     Assert.Same(h.Get<Texture2D>("background" + ((level - 1) % 10 + 1).ToString("00")), h.Get<Texture2D>("activeBackground"));
-                    Assert.NotEmpty(h.Get<List<Zapper>>("zapperList"));
+                    List<Zapper> zappers = h.Get<List<Zapper>>("zapperList");
+                    Assert.NotEmpty(zappers);
+                    Zapper last = zappers[zappers.Count - 1];
+                    Vector2 middle = (Vector2)h.Call("GetMiddleZapperTarget", zappers.Count - 1);
+                    Assert.True(new Rectangle((int)last.Position.X, (int)last.Position.Y, last.BoundingBox.Width, last.BoundingBox.Height).Contains(middle));
                     Assert.NotEmpty(h.Get<Stack<LevelMove>>("levelMoveStack"));
                     if (level == 7)
                         Assert.Equal(Game1.MSGBOX.TUTORIAL7, h.MsgBox);
