@@ -27,7 +27,12 @@ namespace BugZapper
         {
             KeyboardState stateKey = Keyboard.GetState();
 
-            if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed ||
+            // On the join screen Back leaves for the menu, so it quits neither there nor while the
+            // same press is still held.
+            if ((GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed &&
+                gamemodeStack.Peek() != GAMEMODES.JOINGAME &&
+                !playerList.Exists(p => p.PlayerIndex == PlayerIndex.One &&
+                    p.lastGamePadState.Buttons.Back == ButtonState.Pressed)) ||
                 stateKey.IsKeyDown(Keys.Escape))
                 Exit();
 

@@ -62,6 +62,11 @@ namespace BugZapper.Tests
                 Assert.Equal(PlayerIndex.Two, h.Players[1].PlayerIndex);
                 h.Press(Buttons.B, pad2);
                 Assert.Single(h.Players);
+                // Player one's Back leaves the join screen for the menu and does not quit.
+                h.Press(Buttons.Back);
+                Assert.Equal(Game1.GAMEMODES.MENU, h.Mode);
+                Assert.False(h.Exiting);
+                h.Choose("New Game");
                 h.Press(Buttons.A);
                 Assert.Equal(Game1.GAMEMODES.INTROSTORY, h.Mode);
             }

@@ -86,6 +86,12 @@ namespace BugZapper.Tests
                 h.Frames(1);
                 Assert.True(h.Exiting);
             }
+            using (GameHarness h = new GameHarness())
+            {
+                h.ToMenu();
+                h.Press(Buttons.Back);
+                Assert.True(h.Exiting);
+            }
         }
     }
 }
