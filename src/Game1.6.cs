@@ -391,9 +391,9 @@ namespace BugZapper
         {
             foreach (Player player in playerList)
             {
-                // && binds tighter than ||, so a player already in HERO_HIT passes this test
-                // whatever state playerCheck is in, even the player being checked.
-                if (playerCheck.PlayerNumber != player.PlayerNumber && playerCheck.Bug.animation != ANIMATION.STUNNED && playerCheck.Bug.animation != ANIMATION.ZAPPED && playerCheck.Bug.animation != ANIMATION.DEAD && playerCheck.Bug.animation != ANIMATION.HELD && playerCheck.Bug.animation != ANIMATION.HERO_HIT && player.Bug.animation != ANIMATION.STUNNED && player.Bug.animation != ANIMATION.ZAPPED && player.Bug.animation != ANIMATION.DEAD && player.Bug.animation != ANIMATION.HELD || player.Bug.animation == ANIMATION.HERO_HIT)
+                // A player already in HERO_HIT can be hit again, but only by another player who
+                // is free to punch.
+                if (playerCheck.PlayerNumber != player.PlayerNumber && playerCheck.Bug.animation != ANIMATION.STUNNED && playerCheck.Bug.animation != ANIMATION.ZAPPED && playerCheck.Bug.animation != ANIMATION.DEAD && playerCheck.Bug.animation != ANIMATION.HELD && playerCheck.Bug.animation != ANIMATION.HERO_HIT && (player.Bug.animation != ANIMATION.STUNNED && player.Bug.animation != ANIMATION.ZAPPED && player.Bug.animation != ANIMATION.DEAD && player.Bug.animation != ANIMATION.HELD || player.Bug.animation == ANIMATION.HERO_HIT))
                 {
                     // Only playerCheck's first collision box counts as the punch. It is tested
                     // against every box of the other player.
