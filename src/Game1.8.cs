@@ -15,7 +15,6 @@ namespace BugZapper
         public void CheckBugs(GameTime gameTime)
         {
             // Check Bugs
-            float fPower = 1.35f;
 
             // Handle action button
             foreach (Player p in playerList)
@@ -59,8 +58,8 @@ namespace BugZapper
                     {
                         // Smaller and lighter bugs are thrown harder. For example, with Scale 1,
                         // textureX 32 and a 16x16 texture, the bonus is 0 + 32*6/32/2 = 3, so
-                        // fPower becomes 4.35. fPower is declared once per call, so each throw in
-                        // the same frame adds on top of the previous value.
+                        // fPower becomes 4.35. Each thrown bug starts again from 1.35.
+                        float fPower = 1.35f;
                         fPower += (1 - bug.Scale) + textureX * 6 / (bug.TextureSize.X + bug.TextureSize.Y) / 2;                        
 
                         // A moving player passes its own velocity, scaled, to the bug. A standing
