@@ -85,7 +85,7 @@ namespace BugZapper
             this.SpecialFrame = 0;
             // The parameterless constructor calls no BugSetup, so type, texture, boxes and Frames
             // stay at their defaults until set.
-            this.animationSpeed = 1 * 100;
+            this.animationSpeed = 100;
             this.animationCount = 0;
             this.animationSequence = 0;
             this.Color = Color.White;

@@ -192,12 +192,12 @@ namespace BugZapper
                                 SpriteEffects seEffect = SpriteEffects.None;
                                 if (p.Bug.Direction == DIRECTION.RIGHT)
                                 {
-                                    iOffset = (int)(textureX / 1 * scale);
+                                    iOffset = (int)(textureX * scale);
                                     seEffect = SpriteEffects.FlipHorizontally;
                                 }
                                 else if (p.Bug.Direction == DIRECTION.LEFT)
                                 {
-                                    iOffset = (int)(textureX / -1 * scale);
+                                    iOffset = (int)(-textureX * scale);
                                 }
 
                                 effectList.Add(new Effect

@@ -23,7 +23,7 @@ namespace BugZapper
 
             // Stick deflection and trigger pull must pass this value, on a 0 to 1 scale per axis
             // or trigger, to count as a direction or trigger press.
-            float threshHold = (float)0.25;
+            float threshHold = 0.25f;
             // Every pressed, single-pressed and pressing flag is cleared at the start of each
             // call. Each one is true only for the frame in which it is set below; nothing carries
             // over.
@@ -466,8 +466,8 @@ namespace BugZapper
         public static int iCrMoveAmt = 4;
         public static int textureX = 64;
 
-        public static float fMaxPlayerSpeed = (float)6;
-        public static float fMaxBugSpeed = (float)4;
+        public static float fMaxPlayerSpeed = 6f;
+        public static float fMaxBugSpeed = 4f;
 
         public static int iDeadBugLimit = 10;
 

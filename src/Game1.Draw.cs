@@ -45,7 +45,7 @@ namespace BugZapper
                  // scale. With scale 1 the 900x200 source becomes 1575x350, placed at half the
                  // viewport minus 787 across and minus 175 down.
                  Rectangle logoDestRect = new Rectangle(GraphicsDevice.Viewport.Width / 2 - (int)((recLogoSrc.Width / 2 * scale) * Scale), GraphicsDevice.Viewport.Height / 2 - (int)((recLogoSrc.Height / 2 * scale) * Scale), (int)((recLogoSrc.Width * Scale) * scale), (int)((recLogoSrc.Height * Scale) * scale));
-                Microsoft.Xna.Framework.Rectangle recSrcSeltelioLogo = new Rectangle(0, 0, 664, 313);
+                Rectangle recSrcSeltelioLogo = new Rectangle(0, 0, 664, 313);
 
                 // The studio logo shows until fMainBackgroundScale passes .1. Starting from 0,
                 // that takes 200 draw calls at .0005 each.
@@ -699,7 +699,7 @@ namespace BugZapper
                     iCount++;
                 }
                 // The shared Buy hint sits just right of the bottom centre of the default window.
-                Vector2 v2Sel = new Vector2(rectDefaultWin.X + rectDefaultWin.Width / 2 - SmallMenuFont.MeasureString("Buy").X / 2f + (textureX * 1f * scale + iSmallPart), rectDefaultWin.Y + rectDefaultWin.Height - iSmallPart);
+                Vector2 v2Sel = new Vector2(rectDefaultWin.X + rectDefaultWin.Width / 2 - SmallMenuFont.MeasureString("Buy").X / 2f + (textureX * scale + iSmallPart), rectDefaultWin.Y + rectDefaultWin.Height - iSmallPart);
                 DrawXboxButton(v2Sel, "Buy", Buttons.X, false, false);
                 mSpriteBatch.End();
                 #endregion
@@ -710,7 +710,7 @@ namespace BugZapper
                 // iBugSize is used as the margin for the button row along the window bottom.
                 int iBugSize = menuThickBorderSize * 2;
 
-                Vector2 v2HeaderPosition1 = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString("Join Game").X + textureX * 1f * scale + iBugSize * 4,
+                Vector2 v2HeaderPosition1 = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString("Join Game").X + textureX * scale + iBugSize * 4,
                     (int)(rectDefaultWin.Y + rectDefaultWin.Height - iBugSize));
                 Vector2 v2HeaderPosition2 = new Vector2(rectDefaultWin.X + rectDefaultWin.Width / 2 + SmallMenuFont.MeasureString("Cancel").X,
                     (int)(rectDefaultWin.Y + rectDefaultWin.Height - iBugSize));
@@ -744,7 +744,7 @@ namespace BugZapper
                 DrawXboxButton(v2HeaderPosition3, "Play!", Buttons.A, false, false); //Start playing
 
                 //Select Difficulty
-                Vector2 recNameTxt = new Vector2(v2HeaderPosition1.X, rectDefaultWin.Y + MenuFont.MeasureString("X").Y * 1f);
+                Vector2 recNameTxt = new Vector2(v2HeaderPosition1.X, rectDefaultWin.Y + MenuFont.MeasureString("X").Y);
                 DrawShadowString(mSpriteBatch, MenuFont, gameOptions.gameDifficulty.ToString(), new Vector2(recNameTxt.X + MenuFont.MeasureString("DIFFICULTY: ").X, recNameTxt.Y),
                     Color.Red);
                 DrawXboxButton(new Vector2(recNameTxt.X + MenuFont.MeasureString("DIFFICULTY:").X - textureX / 4, recNameTxt.Y + (int)(MenuFont.MeasureString("X:").Y * 0.75f)),

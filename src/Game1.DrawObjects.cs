@@ -58,7 +58,7 @@ namespace BugZapper {
 			mSpriteBatch.Draw(pixel, rectTitleMsgBox, new Rectangle(0, 0, 1, 1), new Color(0, 0, 0, 85));
 			drawWindow(rectTitleMsgBox, new Color(0, 0, 0, 0), menuBorderSize, Color.Black);
 			// The title is centred on the main box and placed one MenuFont line above its top.
-			DrawShadowString(mSpriteBatch, MenuFont, strMsgBoxTitle, new Vector2(rectMsgBox.X + rectMsgBox.Width / 2 - MenuFont.MeasureString(strMsgBoxTitle).X / 2, rectMsgBox.Y - MenuFont.MeasureString("X").Y * 1), menuTitleColor);
+			DrawShadowString(mSpriteBatch, MenuFont, strMsgBoxTitle, new Vector2(rectMsgBox.X + rectMsgBox.Width / 2 - MenuFont.MeasureString(strMsgBoxTitle).X / 2, rectMsgBox.Y - MenuFont.MeasureString("X").Y), menuTitleColor);
 
 			//main box
 			mSpriteBatch.Draw(menu, rectMsgBox, new Rectangle(0, 0, rectMsgBox.Width, rectMsgBox.Height), Color.White);
@@ -135,7 +135,7 @@ namespace BugZapper {
 
 			//continue
 			if (iMsgBoxInputDelay == 0 )
-				DrawXboxButton(new Vector2(rectMsgBox.X + xInputBuffer, rectMsgBox.Y + rectMsgBox.Height - textureX * 1), "Continue", Buttons.A, true, false);
+				DrawXboxButton(new Vector2(rectMsgBox.X + xInputBuffer, rectMsgBox.Y + rectMsgBox.Height - textureX), "Continue", Buttons.A, true, false);
 
 			mSpriteBatch.End();
 		}
@@ -167,9 +167,9 @@ namespace BugZapper {
 					// uses row 22 and 200 to 399 uses row 20. rectAnimSrc was built before this,
 					// so the new source only shows on the next draw.
 					if (effect.AliveTime / 200 % 2 == 1) {
-						effect.TextureSource = new Rectangle(0, textureX * 20, textureX * (2), textureX * 2);
+						effect.TextureSource = new Rectangle(0, textureX * 20, textureX * 2, textureX * 2);
 					} else {
-						effect.TextureSource = new Rectangle(0, textureX * 22, textureX * (2), textureX * 2);
+						effect.TextureSource = new Rectangle(0, textureX * 22, textureX * 2, textureX * 2);
 					}
 				}
 				mSpriteBatch.Draw(effects, new Rectangle((int)effect.Position.X, (int)effect.Position.Y, (int)effect.TextureSize.X, (int)effect.TextureSize.Y), rectAnimSrc, effect.Color, 0, new Vector2(0, 0), effect.SpriteFX, 0);
@@ -225,9 +225,9 @@ namespace BugZapper {
 			mSpriteBatch.Draw(menu, rectWinTitle, new Rectangle(0, 0, rectWinTitle.Width, rectWinTitle.Height), new Color(255, 255, 255, 255));
 			drawWindow(rectWinTitle, new Color(0, 0, 0, 0), menuThickBorderSize, Color.Black);
 
-			DrawShadowString(mSpriteBatch, LargeFont, winTitle.ToString(),
-				new Vector2(rectWinTitle.X + rectWinTitle.Width / 2 - LargeFont.MeasureString(winTitle.ToString()).X / 2,
-					rectWinTitle.Y + rectWinTitle.Height / 2 - LargeFont.MeasureString(winTitle.ToString()).Y / 2),
+			DrawShadowString(mSpriteBatch, LargeFont, winTitle,
+				new Vector2(rectWinTitle.X + rectWinTitle.Width / 2 - LargeFont.MeasureString(winTitle).X / 2,
+					rectWinTitle.Y + rectWinTitle.Height / 2 - LargeFont.MeasureString(winTitle).Y / 2),
 				menuTitleColor);
 
 			// bBack controls the A button, which is drawn at the bottom right using the
@@ -266,7 +266,7 @@ namespace BugZapper {
 			if (bContinue) {
 				// The B prompt's x position moves right by the width of its own label plus a
 				// margin.
-				Vector2 vectorBack = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString(strBack).X + textureX * 1 * scale + intButtonBuffer * 4, rectDefaultWin.Y + rectDefaultWin.Height - intButtonBuffer);
+				Vector2 vectorBack = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString(strBack).X + textureX * scale + intButtonBuffer * 4, rectDefaultWin.Y + rectDefaultWin.Height - intButtonBuffer);
 				DrawXboxButton(vectorBack, strBack, Buttons.B, false, false);
 			}
 
@@ -308,7 +308,7 @@ namespace BugZapper {
 				// On background06, during play only, non-player and player colours are dimmed to
 				// one fifth while alpha is kept.
 				if (activeBackground == background06 && gamemode == GAMEMODES.GAME)
-					colorItem = new Color((int)(colorItem.R / 5), (int)(colorItem.G / 5), (int)(colorItem.B / 5), (int)colorItem.A);
+					colorItem = new Color(colorItem.R / 5, colorItem.G / 5, colorItem.B / 5, (int)colorItem.A);
 
 				//check for zapped animation
 				if (bug.animation == ANIMATION.ZAPPED) {

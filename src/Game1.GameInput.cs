@@ -289,7 +289,7 @@ namespace BugZapper
                     // The loop runs 17 times, for j from -1 to -5 in steps of 0.25, so 17 blast
                     // effects are spawned with rising speed.
                     for (float j = -1; j >= -5.0f; j -= 0.25f) {
-                        effectList.Add(new Effect(EFFECT.BLAST, new Vector2(playerList[i].Bug.Position.X + playerList[i].Bug.TextureBodySize.X + playerList[i].Bug.TextureBodySize.Width / 2 - textureX * 2 * Game1.scale, playerList[i].Bug.Position.Y + playerList[i].Bug.TextureBodySize.Y + playerList[i].Bug.TextureBodySize.Height / 2 - textureX * 2 * Game1.scale), new Vector2((float)(Game1.fMaxBugSpeed * j), (float)(Game1.fMaxBugSpeed * j)), "", 1500, Color.White, playerList[i].PlayerNumber, SpriteEffects.None));
+                        effectList.Add(new Effect(EFFECT.BLAST, new Vector2(playerList[i].Bug.Position.X + playerList[i].Bug.TextureBodySize.X + playerList[i].Bug.TextureBodySize.Width / 2 - textureX * 2 * Game1.scale, playerList[i].Bug.Position.Y + playerList[i].Bug.TextureBodySize.Y + playerList[i].Bug.TextureBodySize.Height / 2 - textureX * 2 * Game1.scale), new Vector2(Game1.fMaxBugSpeed * j, Game1.fMaxBugSpeed * j), "", 1500, Color.White, playerList[i].PlayerNumber, SpriteEffects.None));
                     }
                     playerList[i].SpecialDelay = 30;
                     playerList[i].SpecialValue -= iBlastCost;

@@ -191,7 +191,7 @@ namespace BugZapper
             //the poles are different sizes so we have to adjust them here. Make the height match
             //the width is adjusted on the drawpole
             if (zapperList.Count > 0) PolePosition = new Vector2(zapperList[0].Position.X + zapperList[0].TextureSize.X / 2 - iPoleXOffset,
-                zapperList[0].Position.Y + zapperList[0].TextureSize.Y - (int)(Game1.textureX / 2));
+                zapperList[0].Position.Y + zapperList[0].TextureSize.Y - Game1.textureX / 2);
             else PolePosition = new Vector2(0, 0);  //yikes!
 
             // Each pole sits at its zapper's horizontal centre minus iPoleXOffset, at the zapper's
@@ -200,7 +200,7 @@ namespace BugZapper
             // (int)(textureX / 2). Only themes 3 and 5 have a second zapper; on every other theme
             // PolePosition2 falls back to (0, 0).
             if (zapperList.Count > 1) PolePosition2 = new Vector2(zapperList[1].Position.X + zapperList[1].TextureSize.X / 2 - iPoleXOffset,
-                zapperList[1].Position.Y + zapperList[1].TextureSize.Y - (int)(Game1.textureX / 2));
+                zapperList[1].Position.Y + zapperList[1].TextureSize.Y - Game1.textureX / 2);
             else PolePosition2 = new Vector2(0, 0);  //yikes!
 
 
@@ -245,7 +245,7 @@ namespace BugZapper
             // give 1, 4 give 2. Loop counts below use bonusPlayers. The chase ranges use
             // playerList.Count directly, so they grow with every player, including the first two.
             // An empty playerList gives 0 for both.
-            if (playerList.Count > 2) bonusPlayers = playerList.Count - (2);
+            if (playerList.Count > 2) bonusPlayers = playerList.Count - 2;
             // These are fixed points at the quarter and centre marks of rectScreen, taken once per
             // level. With Y growing downward, 1 is upper-left, 2 lower-left, 3 lower-right, 4
             // upper-right and 5 the centre. On a 1280 x 720 screen, tempRetargets3 is (960, 540).

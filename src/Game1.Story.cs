@@ -182,7 +182,7 @@ namespace BugZapper
                     // the one before.
                     for (float f = -1; f >= -5; f -= 0.25f)
                     {
-                        effectList.Add(new Effect(EFFECT.BLAST, new Vector2(playerList[0].Bug.Position.X + playerList[0].Bug.TextureBodySize.X + playerList[0].Bug.TextureBodySize.Width / 2 - textureX * 2 * scale, playerList[0].Bug.Position.Y + playerList[0].Bug.TextureBodySize.Y + playerList[0].Bug.TextureBodySize.Height / 2 - textureX * 2 * scale), new Vector2((float)(fMaxBugSpeed * f), (float)(fMaxBugSpeed * f)), string.Empty, 1000, Color.White, playerList[0].PlayerNumber));
+                        effectList.Add(new Effect(EFFECT.BLAST, new Vector2(playerList[0].Bug.Position.X + playerList[0].Bug.TextureBodySize.X + playerList[0].Bug.TextureBodySize.Width / 2 - textureX * 2 * scale, playerList[0].Bug.Position.Y + playerList[0].Bug.TextureBodySize.Y + playerList[0].Bug.TextureBodySize.Height / 2 - textureX * 2 * scale), new Vector2(fMaxBugSpeed * f, fMaxBugSpeed * f), string.Empty, 1000, Color.White, playerList[0].PlayerNumber));
                     }
 
                     Effect effect = new Effect(EFFECT.LIGHTNING, playerList[0].Bug.Position, new Vector2(0f, 0f), playerList[0].Bug.TextureSize, string.Empty, 900, Color.White, 0);
@@ -464,7 +464,7 @@ namespace BugZapper
                 effect.Position = new Vector2(effect.Position.X - effect.Speed.X, effect.Position.Y - effect.Speed.Y);
                 // A cloud stays in place, since this line cancels the move above. It grows only
                 // until its width passes textureX*4*scale.
-                if (effect.TextureSize.X <= BugZapper.Game1.textureX * 4 * scale)
+                if (effect.TextureSize.X <= textureX * 4 * scale)
                 {
                     effect.TextureSize += effect.Speed;
                     effect.BoundingBox = new Rectangle((int)(effect.TextureSize.X * 3f/16f), (int)(effect.TextureSize.X / 4f), (int)(effect.TextureSize.X * 5f / 8f), (int)(effect.TextureSize.X / 2f));

@@ -63,7 +63,7 @@ int iUpgradeMenuNumberDisplayed = 5;
 double dTimeElapsed = 0;
 List< Keys > key = new List<Keys>();
 int iHoldMenuMove = 250;
-PlayerIndex PlayerInControlIndex = (PlayerIndex)0;
+PlayerIndex PlayerInControlIndex = PlayerIndex.One;
 int iHoldMove = 160;
 bool bPowerupPurchased = false;
 
@@ -380,8 +380,8 @@ protected override void UnloadContent()
 		DescriptionFont = Content.Load<SpriteFont>("fonts/Kootenay13");
 		// The cached line heights depend on the fonts just loaded. They are refreshed every time
 		// the fonts are reloaded.
-		SmallMenuFontLine = (int)(SmallMenuFont.MeasureString("X").Y * 1.0f);
-		MenuFontLine = (int)(MenuFont.MeasureString("X").Y * 1.0f);
+		SmallMenuFontLine = (int)SmallMenuFont.MeasureString("X").Y;
+		MenuFontLine = (int)MenuFont.MeasureString("X").Y;
 	}
   public void SetGamemode(GAMEMODES newGamemode)
   {	gamemodeStack.Push(newGamemode);

@@ -13,7 +13,7 @@ namespace BugZapper {
         private int vibrateTime;
         private Bug _bug;
         private XboxController controller;
-        private Microsoft.Xna.Framework.Input.GamePadState _lastGamePadState;
+        private GamePadState _lastGamePadState;
         private PlayerIndex playerIndex;
         private int bugsHeld;
         private int bugCombo;
@@ -76,7 +76,7 @@ namespace BugZapper {
             set { controller = value; }
         }
 
-        public Microsoft.Xna.Framework.Input.GamePadState lastGamePadState {
+        public GamePadState lastGamePadState {
             get { return _lastGamePadState; }
             set { _lastGamePadState = value; }
         }

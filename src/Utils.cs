@@ -129,7 +129,7 @@ namespace BugZapper
         /// </summary>
         public static string TimeToString(TimeSpan time)
         {
-            StringBuilder timeString = new StringBuilder(); ;
+            StringBuilder timeString = new StringBuilder();
 
             if (time.Seconds < 10)
                 timeString.Insert(0, ":0" + time.Seconds);

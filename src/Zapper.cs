@@ -134,7 +134,7 @@ namespace BugZapper
             {
                 Frames = 4;
                 // MEDIUM uses fixed pixel sizes that do not follow Game1.scale.
-                BoundingBox = new Rectangle((int)(2 * 4), 42, (int)(21 * 4), 253);
+                BoundingBox = new Rectangle(2 * 4, 42, 21 * 4, 253);
                 TextureSize = new Vector2(101, 85 * 4);
                 TextureSource = new Vector2(101, 85 * 4);
             }
