@@ -69,10 +69,6 @@ namespace BugZapper
                     // title screen.
                     fMainBackgroundScale = 1;
 
-                            Vector2 v2HeaderPosition = new Vector2(0, 0);
-                            Color menuBoxColor1 = menuBoxColor; 
-                            Color menuBoxColor2 = Color.Black;
-
                             #region Play icon on  title screen
                             // The title scene and start button are drawn only until start is
                             // pressed. After that this mode draws nothing but the cleared screen.
@@ -99,7 +95,7 @@ namespace BugZapper
                                 // tall. Shifting left by 5/8 of the text width is half the button,
                                 // so it stays centred at three quarters of the screen height.
                                 Rectangle butStart = new Rectangle((int)(rectScreen.Width / 2 - (MenuFont.MeasureString(strMenuStart).X * 5 / 8)), (int)((rectScreen.Height * 0.75f) - (MenuFont.MeasureString("X").Y / 2)), (int)(MenuFont.MeasureString(strMenuStart).X * 5 / 4), (int)(MenuFont.MeasureString(strMenuStart).X / 2));
-                                drawWindow(butStart, menuBoxColor1, menuThickBorderSize, menuBoxColor2);
+                                drawWindow(butStart, menuBoxColor, menuThickBorderSize, Color.Black);
                                 // The label is centred in the button, then lifted by
                                 // menuBorderSize.
                                 DrawShadowString(
@@ -119,7 +115,6 @@ namespace BugZapper
             {
                 #region Draw the Main Menu
                 Vector2 v2HeaderPosition = new Vector2(0, 0);
-                Color menuBoxColor2 = Color.Black;
 
                 mSpriteBatch.Begin();
 

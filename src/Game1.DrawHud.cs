@@ -247,14 +247,9 @@ namespace BugZapper
             SpriteFont font = SmallMenuFont;
             float factor = (0.67f*scale);
             int borderSize = menuThickBorderSize * 2;
-            int borderOffSet = menuThickBorderSize; 
-            int width = (int)(font.MeasureString(Text).X + textureX * factor * 2.5);
-            int height = (int)(font.MeasureString(Text).Y + borderSize);
             Rectangle SourceRect = new Rectangle(0, 0, 1, 1);
-            int XboxOffset = (int)(textureX * 1.5 * factor + font.MeasureString(Text).X);
        
             Rectangle rect = new Rectangle((int)(vPos.X - (textureX * factor) - borderSize), (int)(vPos.Y - (textureX * factor) - borderSize), (int)(textureX * factor), (int)(textureX * factor));
-            Vector2 vText = new Vector2(rect.X - font.MeasureString(Text).X - borderSize, rect.Y + rect.Height / 2 - font.MeasureString(Text).Y / 2);
             // Message box buttons are pinned to the bottom right corner of rectMsgBox, and vPos is
             // not used for them. WindowSize is worked out after this so the border frame follows
             // the moved icon.
@@ -320,7 +315,6 @@ namespace BugZapper
             Rectangle rMainMenuSource = new Rectangle(0, 0, 900, 200);
             Rectangle rectDest = new Rectangle(GraphicsDevice.Viewport.Width / 2 - (int)(rMainMenuSource.Width / 2 * scale), (int)vMenu.Y + (int)(textureX / 3 * Yscale), (int)(rMainMenuSource.Width * scale), (int)(rMainMenuSource.Height * Yscale));
             int iMenuIndMult = (int)(textureX / 2 * scale);
-            int iSelectArrowMult = (int)(textureX * 4 / 3 * scale);
             int textHeight = (int)MenuFont.MeasureString("X").Y;
             //Draws an alpha over screen and bugs at a certain point.
             mSpriteBatch.Draw(pixel, rectScreen, new Rectangle(0, 0, 1, 1), new Color(0, 0, 0, 155));

@@ -189,7 +189,6 @@ namespace BugZapper
 
             for (int i = this.playerList.Count - 1; i >= 0; i--) {
 
-                bool bDidSpecial = false;
 
                 // Blast cost falls with level: base 5000 at level 1, 2500 at level 2, 1250 at
                 // level 4.
@@ -252,7 +251,6 @@ namespace BugZapper
                         playerList[i].SpecialDelay = 180;
                         playerList[i].SpecialValue -= iStunFreq * 65 + 15;
                         if (playerList[i].SpecialValue < 0) playerList[i].SpecialValue = 0;
-                        bDidSpecial = true;
                         soundBank.PlayCue("gas");
                     }
                 }
@@ -273,7 +271,6 @@ namespace BugZapper
                         playerList[i].SpecialValue -= (int)(gameTime.ElapsedGameTime.TotalMilliseconds * iDashCost);
                         if (playerList[i].SpecialValue < 0) playerList[i].SpecialValue = 0;
 
-                        bDidSpecial = true;
                     }
                 }
                 else if (playerList[i].xc.bPressingY && playerList[i].DashPunchLevel > 0) {
@@ -295,7 +292,6 @@ namespace BugZapper
                     playerList[i].SpecialValue -= iBlastCost;
                     if (playerList[i].SpecialValue < 0) playerList[i].SpecialValue = 0;
                     soundBank.PlayCue("blast_effect");
-                    bDidSpecial = true;
                 }
                 // Pellet Shoot Checks!
                 else if ((playerList[i].xc.vRightStick.X != 0 || playerList[i].xc.vRightStick.Y != 0 || ks.IsKeyDown(Keys.O)) &&
@@ -320,7 +316,6 @@ namespace BugZapper
                             playerList[i].SpecialDelay = 120;
                             playerList[i].SpecialValue -= (int)(gameTime.ElapsedGameTime.TotalMilliseconds * iPelletFreq) + 50;
                             if (playerList[i].SpecialValue < 0) playerList[i].SpecialValue = 0;
-                            bDidSpecial = true;
 
                             soundBank.PlayCue("pellet");
                         }

@@ -30,9 +30,7 @@ namespace BugZapper
             // Integer division drops the leftover milliseconds, and the +1 makes up for it. For
             // example, 2500 ms gives 2 + 1 = 3 s. An exact 3000 ms gives 4 s, and an empty stack
             // gives 1 s.
-            int secs = ((ms / 1000) + 1);
-
-            return secs;
+            return ms / 1000 + 1;
         }
 
         /// <summary>
@@ -552,7 +550,6 @@ namespace BugZapper
         /// </summary>
         protected override void Update(GameTime gameTime)
         {
-            MouseState mouseState = Mouse.GetState();
             KeyboardState keyboardState = Keyboard.GetState();
 
             this.audioEngine.Update();

@@ -627,8 +627,7 @@ namespace BugZapper
             newPlayer.ResetPlayerStats();
             newPlayer.Name = "PLAYER " + playerIndex;
 
-            XboxController tempXC = new XboxController();
-            newPlayer.xc = tempXC;
+            newPlayer.xc = new XboxController();
             playerList.Add(newPlayer);
             soundBank.PlayCue("menuselect");
         }

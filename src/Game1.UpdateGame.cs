@@ -83,7 +83,7 @@ namespace BugZapper
                 {
                     iMsgBoxInputDelay -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
                 }
-                else if (iMsgBoxInputDelay <= 0)
+                else
                 {
                     iMsgBoxInputDelay = 0;
                 }
@@ -535,8 +535,7 @@ namespace BugZapper
                                 }
                                 if (SavedMostBugs(cPlayer))
                                 {
-                                    int iNew = playerList.Count + (iLevel / 3);
-                                    cPlayer.UpgradePointsThisRd += iNew;
+                                    cPlayer.UpgradePointsThisRd += playerList.Count + (iLevel / 3);
                                 }
                                 cPlayer.UpgradePointsThisRd += 5 + iLevel;
 
@@ -588,10 +587,9 @@ namespace BugZapper
 
                     for (int i = playerList.Count - 1; i >= 0 ; i-=1)
                     {
-                        bool b = false;
                         UpdatePlayerBugAnimation(playerList[i], gameTime);
 
-                        if(b == false && playerList[i].SpecialDelay > 0)
+                        if(playerList[i].SpecialDelay > 0)
                             playerList[i].SpecialDelay -= (int)gameTime.ElapsedGameTime.TotalMilliseconds;
                         if (playerList[i].SpecialDelay < 0)
                             playerList[i].SpecialDelay = 0;
@@ -646,8 +644,7 @@ namespace BugZapper
                         {
                             if (cPlayer.xc.bPressedA)
                             {
-                                if (cPlayer.xc.bPressedA)
-                                    soundBank.PlayCue("menuselect");
+                                soundBank.PlayCue("menuselect");
                                 SetGamemode(GAMEMODES.UPGRADES);
                                 // The upgrade list is built once and reused for later levels.
                                 if (UpgradeMenuList.Count == 0)
@@ -686,11 +683,8 @@ namespace BugZapper
                         // when every player is at 0.
                         if (cPlayer.xc.bPressedA && cPlayer.MenuSelection != 0)
                         {
-                            if (cPlayer.MenuSelection != 0)
-                            {
-                                soundBank.PlayCue("menuselect");
-                                cPlayer.MenuSelection = 0;
-                            }
+                            soundBank.PlayCue("menuselect");
+                            cPlayer.MenuSelection = 0;
                             bAllChosen = true;
                             foreach (Player cP in playerList)
                             {

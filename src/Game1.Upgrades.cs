@@ -279,8 +279,7 @@ namespace BugZapper
         public bool IsPunching(Player player)
         {
             // True while the dash-punch animation plays or while A is held.
-            return player.Bug.animation != ANIMATION.DASH_PUNCH && !player.xc.bPressedA ?
-                false : true;
+            return player.Bug.animation == ANIMATION.DASH_PUNCH || player.xc.bPressedA;
         }
     }
 }
