@@ -605,17 +605,15 @@ namespace BugZapper
         public static Bug GetNewRandomBug(Game1.BUGS bugType,
             Game1.POSITIONS position, Vector2 target, float bugScale)
         {
-            double num;
-            double num2;
-            Vector2 nulsp;
+            double edgeRoll;
+            Vector2 zeroSpeed;
             Vector2 bugPos;
             Color tempColor;
             Bug retBug;
 
 
-            num = Game1.randomizer.NextDouble();
-            num2 = Game1.randomizer.NextDouble();
-            nulsp = new Vector2(0, 0);
+            edgeRoll = Game1.randomizer.NextDouble();
+            zeroSpeed = new Vector2(0, 0);
             bugPos = new Vector2((float)(Game1.randomizer.NextDouble() * 1920.0 * Game1.scale),
                 (float)(Game1.randomizer.NextDouble() * 1080.0 * Game1.scale));
 
@@ -646,9 +644,9 @@ namespace BugZapper
             }
             else if (position == Game1.POSITIONS.LOWER_LEFT)
             {
-                // num2 flips between the left edge, in the lower quarter of the height, and the
-                // bottom edge, in the left quarter of the width.
-                if (num2 <= 0.5)
+                // edgeRoll picks between the left edge, in the lower quarter of the height, and
+                // the bottom edge, in the left quarter of the width.
+                if (edgeRoll <= 0.5)
                 {
                     bugPos.X = 0;
                     bugPos.Y = (int)(Game1.randomizer.NextDouble() * 1080.0 * Game1.Yscale * 0.25 + 1080 * Game1.Yscale * 0.75f);
@@ -663,7 +661,7 @@ namespace BugZapper
             {
                 // This mirrors LOWER_LEFT: either the right edge in the lower quarter, or the
                 // bottom edge in the right quarter of the width.
-                if (num2 <= 0.5)
+                if (edgeRoll <= 0.5)
                 {
                     bugPos.X = (int)(1920 * Game1.scale);
                     bugPos.Y = (int)(Game1.randomizer.NextDouble() * 1080.0 * Game1.Yscale * 0.25 + 1080 * Game1.Yscale * 0.75f);
@@ -698,7 +696,7 @@ namespace BugZapper
             {
                 // Either the left edge in the top quarter, or the top edge in the left quarter of
                 // the width.
-                if (num2 <= 0.5)
+                if (edgeRoll <= 0.5)
                 {
                     bugPos.X = 0;
                     bugPos.Y = (int)(Game1.randomizer.NextDouble() * 1080.0 * Game1.Yscale * 0.25);
@@ -713,7 +711,7 @@ namespace BugZapper
             {
                 // Either the right edge in the top quarter, or the top edge in the right quarter
                 // of the width.
-                if (num2 <= 0.5)
+                if (edgeRoll <= 0.5)
                 {
                     bugPos.X = (int)(1920 * Game1.scale);
                     bugPos.Y = (int)(Game1.randomizer.NextDouble() * 1080.0 * Game1.Yscale * 0.25);
@@ -726,7 +724,7 @@ namespace BugZapper
                 }
             }
 
-            retBug = new Bug(bugPos, nulsp, false, Game1.DIRECTION.NONE, bugType, tempColor, target,
+            retBug = new Bug(bugPos, zeroSpeed, false, Game1.DIRECTION.NONE, bugType, tempColor, target,
                 0, defAnimationSpeed, 0, bugScale);
             retBug.OriginalPosition = position;
             // The constructor was given zero speed, so this call is what gives the new bug its

@@ -360,7 +360,7 @@ namespace BugZapper
                             {
                                 if (rThrown.Intersects(rBug))
                                 {
-                                    bool bZapper = false;
+                                    bool bKnockedOut = false;
 
                                     // Damage is the thrower's ThrowLevel, taken from the player
                                     // who last tagged the thrown bug.
@@ -374,7 +374,7 @@ namespace BugZapper
 
                                         bug.PlayerTag = bThrown.PlayerTag;
 
-                                        bZapper = true;
+                                        bKnockedOut = true;
                                     }
                                     else
                                     {
@@ -392,9 +392,9 @@ namespace BugZapper
                                         if (bThrown.Speed.Y < 0)
                                             fY = 0;
 
-                                        Vector2 vVector = new Vector2(fX, fY);
+                                        Vector2 vCorner = new Vector2(fX, fY);
 
-                                        bug.Target = (bug.Position + vVector) + (bThrown.Speed * 12);
+                                        bug.Target = (bug.Position + vCorner) + (bThrown.Speed * 12);
 
                                         bug.UpdateSpeed();
                                         // Knocked bugs move at 1.5 times their normal speed toward
@@ -416,7 +416,7 @@ namespace BugZapper
                                         bThrown.HitPoints = 0;
                                     }
 
-                                    if (bZapper)
+                                    if (bKnockedOut)
                                     {
                                         soundBank.PlayCue("combo");
                                         

@@ -702,15 +702,15 @@ namespace BugZapper
             else if (gamemode == Game1.GAMEMODES.JOINGAME)
             {
                 #region Draw the join game screen
-                // iBugSize is used as the margin for the button row along the window bottom.
-                int iBugSize = menuThickBorderSize * 2;
+                // Margin for the button row along the window bottom.
+                int iMargin = menuThickBorderSize * 2;
 
-                Vector2 v2HeaderPosition1 = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString("Join Game").X + textureX * scale + iBugSize * 4,
-                    (int)(rectDefaultWin.Y + rectDefaultWin.Height - iBugSize));
+                Vector2 v2HeaderPosition1 = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString("Join Game").X + textureX * scale + iMargin * 4,
+                    (int)(rectDefaultWin.Y + rectDefaultWin.Height - iMargin));
                 Vector2 v2HeaderPosition2 = new Vector2(rectDefaultWin.X + rectDefaultWin.Width / 2 + SmallMenuFont.MeasureString("Cancel").X,
-                    (int)(rectDefaultWin.Y + rectDefaultWin.Height - iBugSize));
-                Vector2 v2HeaderPosition3 = new Vector2(rectDefaultWin.X + rectDefaultWin.Width - iBugSize,
-                    (int)(rectDefaultWin.Y + rectDefaultWin.Height - iBugSize));
+                    (int)(rectDefaultWin.Y + rectDefaultWin.Height - iMargin));
+                Vector2 v2HeaderPosition3 = new Vector2(rectDefaultWin.X + rectDefaultWin.Width - iMargin,
+                    (int)(rectDefaultWin.Y + rectDefaultWin.Height - iMargin));
 
                 mSpriteBatch.Begin();
                 #region JOIN screen -display player bugs living on the shelf  (these are shadowed)

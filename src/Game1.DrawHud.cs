@@ -36,16 +36,16 @@ namespace BugZapper
                     for (int iBlur = 0; iBlur < 10; iBlur++)
                     {
                        
-                            Effect Effect = new Effect(EFFECT.TEXT, new Vector2(rectScreen.Width / 2 - HugeFont.MeasureString("Round " + iLevel.ToString()).X / 2, rectScreen.Height / 2 - textureX), new Vector2(0, 0), "Round " + iLevel.ToString(), 3000, new Color(Color.Black, 0), 0, 0);
-                            Effect.Font = HugeFont;
-                            Effect.Position = new Vector2(Effect.Position.X, Effect.Position.Y + 2 * iBlur);
-                            effectList.Add(Effect);
+                            Effect eShadow = new Effect(EFFECT.TEXT, new Vector2(rectScreen.Width / 2 - HugeFont.MeasureString("Round " + iLevel.ToString()).X / 2, rectScreen.Height / 2 - textureX), new Vector2(0, 0), "Round " + iLevel.ToString(), 3000, new Color(Color.Black, 0), 0, 0);
+                            eShadow.Font = HugeFont;
+                            eShadow.Position = new Vector2(eShadow.Position.X, eShadow.Position.Y + 2 * iBlur);
+                            effectList.Add(eShadow);
 
                     }
 
-                    Effect Effect_ = new Effect(EFFECT.TEXT, new Vector2(rectScreen.Width / 2 - HugeFont.MeasureString("Round " + iLevel.ToString()).X / 2, rectScreen.Height / 2 - textureX), new Vector2(0, 0), "Round " + iLevel.ToString(), 3000, Color.White, 0, 0);
-                    Effect_.Font = HugeFont;
-                    effectList.Add(Effect_);
+                    Effect eText = new Effect(EFFECT.TEXT, new Vector2(rectScreen.Width / 2 - HugeFont.MeasureString("Round " + iLevel.ToString()).X / 2, rectScreen.Height / 2 - textureX), new Vector2(0, 0), "Round " + iLevel.ToString(), 3000, Color.White, 0, 0);
+                    eText.Font = HugeFont;
+                    effectList.Add(eText);
 
                 }
             }
@@ -199,12 +199,12 @@ namespace BugZapper
             drawWindow(shadow, player.Color, 0, Color.White);
 
             //Temporarily transfers bug to the drawing player, draws player, re-adds bug animation
-            Color temp = player.Bug.Color;
+            Color tempColor = player.Bug.Color;
             Vector2 tempPos = player.Bug.Position;
             player.Bug.Color = player.Color;
             player.Bug.Position = new Vector2(player.Bug.Position.X + 1, player.Bug.Position.Y + 1);
             DrawBug(player.Bug);
-            player.Bug.Color = temp;
+            player.Bug.Color = tempColor;
             player.Bug.Position = tempPos;
 
         }

@@ -230,40 +230,37 @@ namespace BugZapper {
 					rectWinTitle.Y + rectWinTitle.Height / 2 - LargeFont.MeasureString(winTitle).Y / 2),
 				menuTitleColor);
 
-			// bBack controls the A button, which is drawn at the bottom right using the
-			// strContinue label. bContinue controls the B button, drawn on the left using the
-			// strBack label.
 			if (gamemode == GAMEMODES.HELP || gamemode == GAMEMODES.CREDITS || gamemode == GAMEMODES.SURVIVAL || gamemode == GAMEMODES.OPTIONS || gamemode == GAMEMODES.PREGAME) {
-				bBack = true;
 				bContinue = true;
-			} else if (gamemode == GAMEMODES.LEVELDONE) {
 				bBack = true;
-				bContinue = false;
+			} else if (gamemode == GAMEMODES.LEVELDONE) {
+				bContinue = true;
+				bBack = false;
 				// On the level-done screen, any player in the VICTORY animation hides the A
 				// prompt.
 				foreach (Player player in playerList)
 					if (player.Bug.animation == ANIMATION.VICTORY)
-						bBack = false;
+						bContinue = false;
 			} else if (gamemode == GAMEMODES.UPGRADES) {
-				bBack = true;
+				bContinue = true;
 				strBack = "Cancel";
 				strContinue = "Done";
 				// In upgrades, the B prompt is shown only when there is more than one player.
 				if (playerList.Count > 1)
-					bContinue = true;
+					bBack = true;
 				else
-					bContinue = false;
+					bBack = false;
 			}
 
 			//continue button
-			if (bBack) {
+			if (bContinue) {
 				// The A prompt is placed at the inner bottom-right corner of the window.
 				Vector2 vectorContinue = new Vector2(rectDefaultWin.X + rectDefaultWin.Width - intButtonBuffer, rectDefaultWin.Y + rectDefaultWin.Height - intButtonBuffer);
 				DrawXboxButton(vectorContinue, strContinue, Buttons.A, false, false);
 			}
 
 			//back button
-			if (bContinue) {
+			if (bBack) {
 				// The B prompt's x position moves right by the width of its own label plus a
 				// margin.
 				Vector2 vectorBack = new Vector2(rectDefaultWin.X + SmallMenuFont.MeasureString(strBack).X + textureX * scale + intButtonBuffer * 4, rectDefaultWin.Y + rectDefaultWin.Height - intButtonBuffer);

@@ -61,9 +61,9 @@ namespace BugZapper
                         // Fifty random bugs fill the ending scene. RetargetPct is set to 0 on each
                         // before it joins the list.
                         for (int k = 0; k < 50; k++) {
-                            Bug tmpB = Bug.GetNewRandomBug(Game1.BUGS.NONE, Game1.POSITIONS.BOTTOM, this.GetRandomZapperTarget(), 1.0f);
-                            tmpB.RetargetPct = 0;
-                            this.bugList.Add(tmpB);
+                            Bug cBug = Bug.GetNewRandomBug(Game1.BUGS.NONE, Game1.POSITIONS.BOTTOM, this.GetRandomZapperTarget(), 1.0f);
+                            cBug.RetargetPct = 0;
+                            this.bugList.Add(cBug);
                         }
                     }
                 }

@@ -68,7 +68,7 @@ namespace BugZapper
         }
 
         /// <summary>
-        /// Gets a method who gets the middle of the zapper
+        /// Gets the middle of the given zapper.
         /// </summary>
         public Vector2 GetMiddleZapperTarget(int iZapper)
         {

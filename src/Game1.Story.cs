@@ -558,7 +558,7 @@ namespace BugZapper
             }
         }
 
-        public Vector2 GetJoinGamePosition(int iPlayerCount)
+        public Vector2 GetJoinGamePosition(int iPlayerNumber)
         {
             Vector2 returnPos;
             // Get the total area used to put on the join format
@@ -568,11 +568,11 @@ namespace BugZapper
             int iX = (int)(rectScreen.Width * .2f - (textureX * 1.25 * scale));
             int iY = (int)(rectScreen.Height * .2f - textureX * Yscale);
 
-            if (iPlayerCount == 0) // Player 1 starts the game.
+            if (iPlayerNumber == 0) // Player 1 starts the game.
                 returnPos = new Vector2(iWidth * .25f + iX, iHeight * .2f + iY);
-            else if (iPlayerCount == 1)
+            else if (iPlayerNumber == 1)
                 returnPos = new Vector2(iWidth * .5f + iX, iHeight * .2f + iY);
-            else if (iPlayerCount == 2)
+            else if (iPlayerNumber == 2)
                 returnPos = new Vector2(iWidth * .25f + iX, iHeight * .55f + iY);
             else
             {

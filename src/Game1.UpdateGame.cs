@@ -724,17 +724,17 @@ namespace BugZapper
 
                             // The upgrade menu for the player is refreshed before the selected
                             // entry is read, so Cost matches that player's current upgrades.
-                            UpgradeMenu tUM = UpgradeMenuList[cPlayer.MenuOffset +
+                            UpgradeMenu umItem = UpgradeMenuList[cPlayer.MenuOffset +
                                 cPlayer.MenuSelection - 1];
 
-                            if (cPlayer.UpgradePoints >= tUM.Cost)
+                            if (cPlayer.UpgradePoints >= umItem.Cost)
                             {
                                 soundBank.PlayCue("upgrade");
-                                PurchaseUpgrade(cPlayer, tUM);
-                                if ((tUM.Title == umenuStunGas ||
-                                    tUM.Title == umenuDashPunch ||
-                                    tUM.Title == umenuPellet ||
-                                    tUM.Title == umenuBlast) &&
+                                PurchaseUpgrade(cPlayer, umItem);
+                                if ((umItem.Title == umenuStunGas ||
+                                    umItem.Title == umenuDashPunch ||
+                                    umItem.Title == umenuPellet ||
+                                    umItem.Title == umenuBlast) &&
                                     !bPowerupPurchased)
                                 {
                                     // The powerup explanation appears only once, on the first

@@ -20,16 +20,16 @@ namespace BugZapper
         /// </summary>
         public int GetDeadBugLimit(int level)
         {
-            int n = 0;
+            int iLimit = 0;
 
             // A difficulty value not listed here leaves the limit at 0. HARDEST gives 0 for levels
             // 1 to 10, since 10/11 is 0 in integer division.
             switch (gameOptions.gameDifficulty)
             {
-                case Options.DIFFICULTY.EASY: n = 5 + (level / 3); break;
-                case Options.DIFFICULTY.MEDIUM: n = 3 + (level / 4); break;
-                case Options.DIFFICULTY.HARD: n = 1 + (level / 5); break;
-                case Options.DIFFICULTY.HARDEST: n = (level / 11); break;
+                case Options.DIFFICULTY.EASY: iLimit = 5 + (level / 3); break;
+                case Options.DIFFICULTY.MEDIUM: iLimit = 3 + (level / 4); break;
+                case Options.DIFFICULTY.HARD: iLimit = 1 + (level / 5); break;
+                case Options.DIFFICULTY.HARDEST: iLimit = (level / 11); break;
             }
 
             //Penalty added for each addition player past 2
@@ -37,14 +37,14 @@ namespace BugZapper
             {
                 // Integer division rounds down, so small limits fall to 0. Example: HARD at level
                 // 4 gives 1, and 1/2 = 0 with three players.
-                n = n / 2;
+                iLimit = iLimit / 2;
             }
             else if (playerList.Count == 4)
             {
-                n = n / 3;
+                iLimit = iLimit / 3;
             }
 
-            return n;
+            return iLimit;
 
         }
 
@@ -152,9 +152,9 @@ namespace BugZapper
         /// </summary>
         public void UpdateUpgradeMenuForPlayer(Player player)
         {
-            // pval is declared outside the loop, so an entry whose title matches none of the
-            // branches below reuses the previous entry's level.
-            int pval = 0;
+            // iUpgradeLevel is declared outside the loop, so an entry whose title matches none of
+            // the branches below reuses the previous entry's level.
+            int iUpgradeLevel = 0;
 
             foreach (UpgradeMenu upmenu in UpgradeMenuList)
             {
@@ -164,40 +164,40 @@ namespace BugZapper
 
                 if (upmenu.Title == umenuSize)
                 {
-                    pval = player.SizeLevel;
+                    iUpgradeLevel = player.SizeLevel;
                 }
                 else if (upmenu.Title == umenuSpeed)
                 {
-                    pval = player.SpeedLevel;
+                    iUpgradeLevel = player.SpeedLevel;
                 }
                 else if (upmenu.Title == umenuThrow)
                 {
-                    pval = player.ThrowLevel;
+                    iUpgradeLevel = player.ThrowLevel;
                 }
                 else if (upmenu.Title == umenuZapResist)
                 {
-                    pval = player.ZapResistLevel;
+                    iUpgradeLevel = player.ZapResistLevel;
                 }
                 else if (upmenu.Title == umenuStunGas)
                 {
-                    pval = player.StunGasLevel;
+                    iUpgradeLevel = player.StunGasLevel;
                 }
                 else if (upmenu.Title == umenuDashPunch)
                 {
-                    pval = player.DashPunchLevel;
+                    iUpgradeLevel = player.DashPunchLevel;
                 }
                 else if (upmenu.Title == umenuPellet)
                 {
-                    pval = player.PelletLevel;
+                    iUpgradeLevel = player.PelletLevel;
                 }
                 else if (upmenu.Title == umenuBlast)
                 {
-                    pval = player.BlastWaveLevel;
+                    iUpgradeLevel = player.BlastWaveLevel;
                 }
 
                 // Speed and zap resist have a flat first-level cost of 4, bypassing the formulas
                 // below.
-                if ((upmenu.Title == umenuSpeed || upmenu.Title == umenuZapResist) && pval == 0)
+                if ((upmenu.Title == umenuSpeed || upmenu.Title == umenuZapResist) && iUpgradeLevel == 0)
                 {
                     upmenu.Cost = 4;
                 }
@@ -215,36 +215,36 @@ namespace BugZapper
                     // Speed level 1 costs 15, which is one multiplier step with no base, unlike
                     // Size at 5 + 15 = 20.
                     if (upmenu.Title == umenuSize)
-                        upmenu.Cost = 5 + (pval * 15);
+                        upmenu.Cost = 5 + (iUpgradeLevel * 15);
 
                     else if (upmenu.Title == umenuSpeed)
-                        upmenu.Cost = (pval * 15);
+                        upmenu.Cost = (iUpgradeLevel * 15);
 
                     else if (upmenu.Title == umenuThrow)
-                        upmenu.Cost = 5 + (pval * 15);
+                        upmenu.Cost = 5 + (iUpgradeLevel * 15);
 
                     else if (upmenu.Title == umenuZapResist)
-                        upmenu.Cost = 5 + (pval * 10);
+                        upmenu.Cost = 5 + (iUpgradeLevel * 10);
 
                     else if (upmenu.Title == umenuStunGas)
-                        upmenu.Cost = 25 + (pval * (20 + extra));
+                        upmenu.Cost = 25 + (iUpgradeLevel * (20 + extra));
 
                     else if (upmenu.Title == umenuDashPunch)
-                        upmenu.Cost = 35 + (pval * (20 + extra));
+                        upmenu.Cost = 35 + (iUpgradeLevel * (20 + extra));
 
                     else if (upmenu.Title == umenuPellet)
-                        upmenu.Cost = 40 + (pval * (20 + extra));
+                        upmenu.Cost = 40 + (iUpgradeLevel * (20 + extra));
 
                     else if (upmenu.Title == umenuBlast)
-                        upmenu.Cost = 45 + (pval * (25 + extra));
+                        upmenu.Cost = 45 + (iUpgradeLevel * (25 + extra));
                 }
 
 
                 // Levels 0 to 5 can still be bought, so 6 is the cap and the subtitle names the
                 // next level.
-                if (pval < 6)
+                if (iUpgradeLevel < 6)
                 {
-                    upmenu.Subtitle = "Level " + (pval + 1);
+                    upmenu.Subtitle = "Level " + (iUpgradeLevel + 1);
                 }
                 else
                 {

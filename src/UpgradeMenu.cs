@@ -14,14 +14,11 @@ namespace BugZapper
     public class UpgradeMenu
     {
         #region Properties
-        /// <summary>
-        /// Backing field for Title, despite its name.
-        /// </summary>
-        private string properties;
+        private string _Title;
         public string Title
         {
-            get { return properties; }
-            set { properties = value; }
+            get { return _Title; }
+            set { _Title = value; }
         }
 
         private string _Subtitle;
