@@ -464,7 +464,7 @@ namespace BugZapper
                 int iLine = 1;
                 float fLineFactor1 = 4.95f;
                 float fLineFactor2 = 5.15f;
-                int iPlayerMax = 4;
+                int iPlayerMax = iMaxWindowsPlayers;
 
                 SpriteFont fMenu = MenuFont;
                 SpriteFont fMenuTitle = HUDFont;

@@ -59,7 +59,7 @@ namespace BugZapper
             // The join prompt blinks by flipping every 350 ms of tsMapTime. It is drawn below the
             // last joined player's row, and only while a slot is free (fewer than 4 players) in
             // the first 7 seconds.
-            if(tsElapsedTime.TotalSeconds < 7 && (tsMapTime.Milliseconds / 350) % 2 == 1 && playerList.Count<4)
+            if(tsElapsedTime.TotalSeconds < 7 && (tsMapTime.Milliseconds / 350) % 2 == 1 && playerList.Count<iMaxWindowsPlayers)
             DrawShadowString(mSpriteBatch, font, "Press Start to Join", new Vector2(rectHUD.X, rectHUD.Y + (int)(TextHeight * 1.2*playerList.Count) - BorderSize), ArrowColor);
 
             foreach (Player player in playerList)

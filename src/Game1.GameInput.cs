@@ -424,7 +424,7 @@ namespace BugZapper
         // Shadow Bugs for JOIN Game
         private void AddShadowBugs() {
             // One black shadow hero is placed at each of the four join positions.
-            for (int i = 0; i < 4; i++) {
+            for (int i = 0; i < iMaxWindowsPlayers; i++) {
                 Bug b = new Bug(this.GetJoinGamePosition(i), new Vector2(0, 0), true, DIRECTION.RIGHT, BUGS.HERO, Color.Black, new Vector2(0, 0), 1, 100, 0, 1);
                 shadowedList.Add(b);
             }

@@ -153,29 +153,28 @@ namespace BugZapper
             // ***Set the active pole based on level             ***
             // *************************************************
 
-            if ((iLevel % 10) == 1 || (iLevel % 10) == 5 || (iLevel % 10) == 7) activePole = null;
-            else if ((iLevel % 10) == 2)
+            if ((iLevel % TotalBackgrounds) == 1 || (iLevel % TotalBackgrounds) == 5 || (iLevel % TotalBackgrounds) == 7) activePole = null;
+            else if ((iLevel % TotalBackgrounds) == 2)
             {
-                // Pole choice uses iLevel % 10 rather than TotalBackgrounds, so it follows the
-                // level's last digit even if the background count changes. Residues 1, 5 and 7 get
-                // no pole and set no offset. In those cases iPoleXOffset keeps the previous
+                // Pole choice uses the same residues as the background chain. Residues 1, 5 and 7
+                // get no pole and set no offset. In those cases iPoleXOffset keeps the previous
                 // level's value and still enters the PolePosition sums below.
                 activePole = pole01;
                 // pole01 is the only pole shifted by 45; every other pole uses 30. The offset is
                 // subtracted from the zapper's horizontal centre when placing the pole.
                 iPoleXOffset = 45;
             }
-            else if ((iLevel % 10) == 6)
+            else if ((iLevel % TotalBackgrounds) == 6)
             {
                 activePole = pole05;
                 iPoleXOffset = 30;
             }
-            else if ((iLevel % 10) == 3 || (iLevel % 10) == 8 || (iLevel % 10) == 9)
+            else if ((iLevel % TotalBackgrounds) == 3 || (iLevel % TotalBackgrounds) == 8 || (iLevel % TotalBackgrounds) == 9)
             {
                 activePole = pole03;
                 iPoleXOffset = 30;
             }
-            else if ((iLevel % 10) == 0)
+            else if ((iLevel % TotalBackgrounds) == 0)
             {
                 activePole = pole04;
                 iPoleXOffset = 30;

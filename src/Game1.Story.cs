@@ -589,7 +589,7 @@ namespace BugZapper
 
             // Player numbers are only 0..3. It throws when all four are taken, so callers must
             // limit joins to four players.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < iMaxWindowsPlayers; i++)
             {
                 bool bNumTaken = false;
                 foreach (Player player in playerList)

@@ -222,7 +222,7 @@ namespace BugZapper {
             upgradePointsThisRd = 0;
             // Set before ResetPlayerStats, which refills specialValue from this maximum.
             specialMaxValue = 5000;
-            specialValue = 5000;
+            specialValue = specialMaxValue;
 
             // Must run after _bug is created, because SetSizeLevel changes the bug's scale and
             // calls its setup.
@@ -253,7 +253,7 @@ namespace BugZapper {
             upgradePoints = 0;
             upgradePointsThisRd = 0;
             specialMaxValue = 5000;
-            specialValue = 5000;
+            specialValue = specialMaxValue;
 
             // The Bug passed in must not be null, because SetSizeLevel uses it.
             ResetPlayerStats();
