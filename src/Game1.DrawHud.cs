@@ -68,16 +68,16 @@ namespace BugZapper
                 int PlayerX = (int)(textureX * 4.2 * scale);
                 Vector2 vPlaya = new Vector2(rectHUD.X, rectHUD.Y + iY);
                 Rectangle drawbg = new Rectangle((int)vPlaya.X, (int)vPlaya.Y + OffsetY, (int)(PlayerX * 1.1f), TextHeight);
-                Rectangle drawItself = new Rectangle((int)vPlaya.X + rectHUD.Width - (int)(PlayerX * 1.5), (int)vPlaya.Y + OffsetY, (int)(PlayerX * 1.5), TextHeight);
-                Rectangle drawTime = new Rectangle((int)vPlaya.X + rectHUD.Width - (int)(PlayerX * 1.5), (int)vPlaya.Y + (int)(TextHeight * 1.1) + OffsetY, (int)(PlayerX * 1.5), TextHeight);
+                Rectangle drawBugsTime = new Rectangle((int)vPlaya.X + rectHUD.Width - (int)(PlayerX * 1.5), (int)vPlaya.Y + OffsetY, (int)(PlayerX * 1.5), TextHeight);
+                Rectangle drawDeadLimit = new Rectangle((int)vPlaya.X + rectHUD.Width - (int)(PlayerX * 1.5), (int)vPlaya.Y + (int)(TextHeight * 1.1) + OffsetY, (int)(PlayerX * 1.5), TextHeight);
                 Vector2 vScore = new Vector2(rectHUD.X + (int)(font.MeasureString("0").X / 2), rectHUD.Y + iY - BorderSize);
                 Vector2 vSpecial = new Vector2(vPlaya.X + PlayerX * 0.4f, vPlaya.Y + OffsetY);
                 Vector2 vPlayer = new Vector2(drawbg.X + drawbg.Width - (int)(font.MeasureString("XX").X * 1.125f), vPlaya.Y - BorderSize);
-                Vector2 vBugs = new Vector2(drawItself.X - BorderSize * 2, vPlaya.Y - BorderSize);
-                Vector2 vDead = new Vector2(drawTime.X - BorderSize * 2, vPlaya.Y + (int)(TextHeight * 1.1) - BorderSize);
-                Vector2 vLimit = new Vector2(drawTime.X + (int)(PlayerX * 0.85), vPlaya.Y + (int)(TextHeight * 1.1) - BorderSize);
-                Vector2 vTime = new Vector2(drawItself.X + (int)(PlayerX * 0.85), vPlaya.Y - BorderSize);
-                Color window = Color.White;
+                Vector2 vBugs = new Vector2(drawBugsTime.X - BorderSize * 2, vPlaya.Y - BorderSize);
+                Vector2 vDead = new Vector2(drawDeadLimit.X - BorderSize * 2, vPlaya.Y + (int)(TextHeight * 1.1) - BorderSize);
+                Vector2 vLimit = new Vector2(drawDeadLimit.X + (int)(PlayerX * 0.85), vPlaya.Y + (int)(TextHeight * 1.1) - BorderSize);
+                Vector2 vTime = new Vector2(drawBugsTime.X + (int)(PlayerX * 0.85), vPlaya.Y - BorderSize);
+                Color textColor = Color.White;
                 Color backC = new Color(20, 20, 20, 135);
 
                 drawWindow(drawbg, backC, 2, Color.Black);
@@ -86,13 +86,13 @@ namespace BugZapper
                 // appear once in the top right and not once per player.
                 if (iY == 0)
                 {
-                    drawWindow(drawItself, backC, 2, Color.Black);
-                    drawWindow(drawTime, backC, 2, Color.Black);
+                    drawWindow(drawBugsTime, backC, 2, Color.Black);
+                    drawWindow(drawDeadLimit, backC, 2, Color.Black);
 
 
                 }
 
-                DrawShadowString(mSpriteBatch, font, player.BugsSaved.ToString(), vScore, window);
+                DrawShadowString(mSpriteBatch, font, player.BugsSaved.ToString(), vScore, textColor);
                 DrawShadowString(mSpriteBatch, font, "P" + (player.PlayerNumber + 1).ToString(), vPlayer, player.Color);
                 // The special bar is drawn as a full-length light background, then a green fill
                 // over it whose width follows SpecialValue. Both widths are the value divided by
@@ -107,11 +107,11 @@ namespace BugZapper
                     if (tsMapTime.Equals(TimeSpan.FromSeconds(0)))
                         DrawShadowString(mSpriteBatch, font, "Time" + Utils.TimeToString(tsMapTime), vTime, Color.Red);
                     else
-                        DrawShadowString(mSpriteBatch, font, "Time" + Utils.TimeToString(tsMapTime), vTime, window);
+                        DrawShadowString(mSpriteBatch, font, "Time" + Utils.TimeToString(tsMapTime), vTime, textColor);
 
 
                     // Draws the bugs counting up
-                    DrawShadowString(mSpriteBatch, font, " Bugs: " + iBugs.ToString(), vBugs, window);
+                    DrawShadowString(mSpriteBatch, font, " Bugs: " + iBugs.ToString(), vBugs, textColor);
                     DrawShadowString(mSpriteBatch, font, " Dead: " + iBugsDied.ToString(), vDead, Color.Red);
 
 
@@ -126,7 +126,7 @@ namespace BugZapper
                         DrawShadowString(mSpriteBatch, font, "Limit:" + iDeadBugLimit.ToString(), vLimit, Color.Red);
                     else
 
-                        DrawShadowString(mSpriteBatch, font, "Limit:" + iDeadBugLimit.ToString(), vLimit, window);
+                        DrawShadowString(mSpriteBatch, font, "Limit:" + iDeadBugLimit.ToString(), vLimit, textColor);
 
 
                 }
@@ -222,18 +222,18 @@ namespace BugZapper
                 borderSize = 0;
             }
 
-            Rectangle b = new Rectangle(0, 0, 0, 0);
+            Rectangle rectCell = new Rectangle(0, 0, 0, 0);
             //Centers bar on bug.
             int OffsetX = (int)(bug.Position.X + bug.TextureBodySize.Width / 2 - (iWidth + borderSize) * bug.OriginalHitPoints / 2);
 
             for (int i = 0; i < bug.OriginalHitPoints; i++)
             {
-                b = new Rectangle(OffsetX + i * (iWidth + borderSize), (int)(bug.Position.Y + bug.TextureBodySize.Y + bug.TextureBodySize.Height), iWidth, iHeight);
+                rectCell = new Rectangle(OffsetX + i * (iWidth + borderSize), (int)(bug.Position.Y + bug.TextureBodySize.Y + bug.TextureBodySize.Height), iWidth, iHeight);
                 // Each cell is drawn red first, and green is drawn over it when HitPoints reaches
                 // at least i+1, so lost points show red on the right of the row.
-                drawWindow(b, Color.Red, borderSize, Color.Black);
+                drawWindow(rectCell, Color.Red, borderSize, Color.Black);
                 if (bug.HitPoints >= i+1)
-                    drawWindow(b, Color.Green, borderSize, Color.Black);
+                    drawWindow(rectCell, Color.Green, borderSize, Color.Black);
             }
         }
 

@@ -2,9 +2,7 @@
 #pragma warning disable 1591
 
 using System;
-using System.Dynamic;
 
-using Microsoft.Xna;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
