@@ -212,7 +212,6 @@ namespace BugZapper
             // push first, so the sequence plays from the bottom of each branch upward. Moving a
             // push, or moving it in or out of a loop, changes when that bug appears. Only levels 0
             // to 30 have a branch; any other iLevel leaves the stack empty after the Clear above.
-            LevelMove newLevelMove = new LevelMove();  //clean it
             // This is cleared so that no move from the previous level is still in progress when
             // this level's sequence starts.
             currentMove = null;   //and clear the current move too
