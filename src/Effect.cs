@@ -40,8 +40,7 @@ namespace BugZapper
             Position = new Vector2(0, 0);
             Speed = new Vector2(0, 0);
             TextureSource = new Rectangle(0, 0, Game1.textureX * 2, Game1.textureX * 2);
-            // Same size as StandardTextureSize, so keep the two in step.
-            TextureSize = new Vector2(Game1.textureX * 2 * Game1.scale, Game1.textureX * 2 * Game1.Yscale);
+            TextureSize = StandardTextureSize();
             BoundingBox = new Rectangle(0, 0, 0, 0);
             AliveTime = 0;
             Text = String.Empty;
