@@ -189,7 +189,6 @@ namespace BugZapper
 
             for (int i = this.playerList.Count - 1; i >= 0; i--) {
 
-
                 // Blast cost falls with level: base 5000 at level 1, 2500 at level 2, 1250 at
                 // level 4.
                 if (playerList[i].BlastWaveLevel > 0) iBlastCost = iBlastBase / playerList[i].BlastWaveLevel;
